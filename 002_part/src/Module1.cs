@@ -141,7 +141,6 @@ internal static unsafe partial class Module1
     /// overwrite what GetLastError returns. The result points into the first string, or is null
     /// when there is no match.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern sbyte* strstr(sbyte* p0, sbyte* p1);
@@ -162,27 +161,22 @@ internal static unsafe partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern void apr_pool_clear(apr_pool_t* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void __CxxUnregisterExceptionObject(void* p0, int p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int __CxxQueryExceptionSize();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int __CxxDetectRethrow(void* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int __CxxRegisterExceptionObject(void* p0, void* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
@@ -429,12 +423,10 @@ internal static unsafe partial class Module1
     /// StdCall matches the Win32 API, while the C runtime functions here use Cdecl; on x86 a
     /// mismatch corrupts the stack. Failure returns null.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern HINSTANCE__* LoadLibraryW(char* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern sbyte* db_version(int* p0, int* p1, int* p2);
@@ -505,7 +497,6 @@ internal static unsafe partial class Module1
     /// The pointer belongs to the C runtime's environment block. It must not be freed, and it may
     /// change at the next environment update.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern sbyte* getenv(sbyte* p0);
@@ -638,7 +629,6 @@ internal static unsafe partial class Module1
     /// Winsock ignores the first argument. A null timeout blocks until a socket is ready, and the
     /// return is zero on timeout.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int select(int p0, fd_set* p1, fd_set* p2, fd_set* p3, timeval* p4);
@@ -647,7 +637,6 @@ internal static unsafe partial class Module1
     /// The copy comes from the C runtime heap and must be released with its free, not through a
     /// pool.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern sbyte* _strdup(sbyte* p0);
@@ -656,7 +645,6 @@ internal static unsafe partial class Module1
     /// Win32 BOOL results arrive as int, nonzero on success. The flags argument is reserved and
     /// must be zero.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int CredDeleteW(char* p0, uint p1, uint p2);
@@ -665,7 +653,6 @@ internal static unsafe partial class Module1
     /// The block is zeroed. The call returns null on failure, including when count times size
     /// overflows.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void* calloc(uint p0, uint p1);
@@ -676,7 +663,6 @@ internal static unsafe partial class Module1
     /// An output size of zero returns the size required. For UTF-8 the last two arguments must be
     /// null.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int WideCharToMultiByte(uint p0, uint p1, char* p2, int p3, sbyte* p4, int p5, sbyte* p6, int* p7);
@@ -689,7 +675,6 @@ internal static unsafe partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern int libssh2_agent_disconnect(_LIBSSH2_AGENT* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int CredWriteW(_CREDENTIALW* p0, uint p1);
@@ -730,7 +715,6 @@ internal static unsafe partial class Module1
     /// takes (3 + 1) × 2 = 8. Registry calls return their error code directly and do not set the
     /// last error.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int RegSetValueExW(HKEY__* p0, char* p1, uint p2, uint p3, byte* p4, uint p5);
@@ -739,7 +723,6 @@ internal static unsafe partial class Module1
     /// The reserved argument must be zero. The last pointer reports whether the key was created or
     /// already existed. Close the key with RegCloseKey.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int RegCreateKeyExW(HKEY__* p0, char* p1, uint p2, char* p3, uint p4, uint p5, _SECURITY_ATTRIBUTES* p6, HKEY__** p7, uint* p8);
@@ -807,7 +790,6 @@ internal static unsafe partial class Module1
     /// Call with null data first to learn the size in bytes. String data read this way may lack a
     /// terminator, so bound it by the returned length.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int RegQueryValueExW(HKEY__* p0, char* p1, uint* p2, uint* p3, byte* p4, uint* p5);
@@ -827,12 +809,10 @@ internal static unsafe partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern int libssh2_session_handshake(_LIBSSH2_SESSION* p0, uint p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int getsockopt(uint p0, int p1, int p2, sbyte* p3, int* p4);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern sbyte* strchr(sbyte* p0, int p1);
@@ -853,7 +833,6 @@ internal static unsafe partial class Module1
     /// Frees any buffer from CredReadW or CredEnumerateW. One call releases an entire enumerated
     /// array.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void CredFree(void* p0);
@@ -861,7 +840,6 @@ internal static unsafe partial class Module1
     /// <summary>
     /// The flags argument must be zero. Free the returned credential with CredFree.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int CredReadW(char* p0, uint p1, uint p2, _CREDENTIALW** p3);
@@ -881,17 +859,14 @@ internal static unsafe partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern int apr_socket_connect(apr_socket_t* p0, apr_sockaddr_t* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int RegCloseKey(HKEY__* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int RegQueryValueExA(HKEY__* p0, sbyte* p1, uint* p2, uint* p3, byte* p4, uint* p5);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int RegOpenKeyExW(HKEY__* p0, char* p1, uint p2, uint p3, HKEY__** p4);
@@ -933,12 +908,10 @@ internal static unsafe partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern void libssh2_session_set_blocking(_LIBSSH2_SESSION* p0, int p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int WriteFile(void* p0, void* p1, uint p2, uint* p3, _OVERLAPPED* p4);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int SetNamedPipeHandleState(void* p0, uint* p1, uint* p2, uint* p3);
@@ -947,12 +920,10 @@ internal static unsafe partial class Module1
     /// Failure returns INVALID_HANDLE_VALUE, which has all bits set and is never null, so a null
     /// check misses it.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void* CreateFileW(char* p0, uint p1, uint p2, _SECURITY_ATTRIBUTES* p3, uint p4, uint p5, void* p6);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int CloseHandle(void* p0);
@@ -961,7 +932,6 @@ internal static unsafe partial class Module1
     /// Call first with a null buffer and zero size to learn the size needed. That call fails with
     /// ERROR_INSUFFICIENT_BUFFER by design.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int GetTokenInformation(void* p0, _TOKEN_INFORMATION_CLASS p1, void* p2, uint p3, uint* p4);
@@ -969,7 +939,6 @@ internal static unsafe partial class Module1
     /// <summary>
     /// Returns a pseudo-handle that needs no closing.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void* GetCurrentProcess();
@@ -977,7 +946,6 @@ internal static unsafe partial class Module1
     /// <summary>
     /// Close the token with CloseHandle.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int OpenProcessToken(void* p0, uint p1, void** p2);
@@ -1005,7 +973,6 @@ internal static unsafe partial class Module1
     /// A null filter enumerates everything. Having no credentials shows up as failure with
     /// ERROR_NOT_FOUND, not as a zero count.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int CredEnumerateW(char* p0, uint p1, uint* p2, _CREDENTIALW*** p3);
@@ -1021,7 +988,6 @@ internal static unsafe partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern svn_error_t* svn_stream_open_readonly(svn_stream_t** p0, sbyte* p1, apr_pool_t* p2, apr_pool_t* p3);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int strncmp(sbyte* p0, sbyte* p1, uint p2);
@@ -1088,7 +1054,6 @@ internal static unsafe partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern svn_error_t* svn_wc_get_default_ignores(apr_array_header_t** p0, apr_hash_t* p1, apr_pool_t* p2);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int _stricmp(sbyte* p0, sbyte* p1);
@@ -1119,7 +1084,6 @@ internal static unsafe partial class Module1
     /// The buffer length is in characters. If the buffer is too small, the return is the size
     /// needed including the terminator; otherwise it is the length without it. Zero means failure.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern uint SearchPathW(char* p0, char* p1, char* p2, uint p3, char* p4, char** p5);
@@ -1129,7 +1093,6 @@ internal static unsafe partial class Module1
     /// arrives as -23 and has to be widened as a byte first; otherwise the C runtime may assert or
     /// index out of range.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int isspace(int p0);
@@ -1142,7 +1105,6 @@ internal static unsafe partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern sbyte* apr_pstrmemdup(apr_pool_t* p0, sbyte* p1, uint p2);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern uint strcspn(sbyte* p0, sbyte* p1);
@@ -1155,7 +1117,6 @@ internal static unsafe partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern svn_error_t* svn_config_create2(svn_config_t** p0, int p1, int p2, apr_pool_t* p3);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void Sleep(uint p0);
@@ -1309,12 +1270,10 @@ internal static unsafe partial class Module1
     /// Failure returns INVALID_FILE_ATTRIBUTES, with all bits set, which would otherwise read as
     /// every attribute being present.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern uint GetFileAttributesW(char* p0);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int FindClose(void* p0);
@@ -1322,7 +1281,6 @@ internal static unsafe partial class Module1
     /// <summary>
     /// The character is marshalled as two unsigned bytes to match wchar_t.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern char* wcsrchr(char* p0, [MarshalAs(UnmanagedType.U2)] char p1);
@@ -1330,12 +1288,10 @@ internal static unsafe partial class Module1
     /// <summary>
     /// Failure returns INVALID_HANDLE_VALUE, not null. The handle is closed with FindClose.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void* FindFirstFileW(char* p0, _WIN32_FIND_DATAW* p1);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern char* wcschr(char* p0, [MarshalAs(UnmanagedType.U2)] char p1);
@@ -1344,17 +1300,14 @@ internal static unsafe partial class Module1
     /// The size is in characters including the terminator, not bytes. An overflow calls the
     /// invalid-parameter handler, which by default ends the process.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int wcscat_s(char* p0, uint p1, char* p2);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int wcscpy_s(char* p0, uint p1, char* p2);
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void* malloc(uint p0);
@@ -1363,7 +1316,6 @@ internal static unsafe partial class Module1
     /// Uses the same sizing as SearchPathW: a 100-character buffer that returns 260 must be
     /// reallocated to 260 and the call repeated.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.StdCall)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern uint GetFullPathNameW(char* p0, uint p1, char* p2, char** p3);
@@ -1846,7 +1798,6 @@ internal static unsafe partial class Module1
     /// <summary>
     /// Runs exit handlers and flushes C runtime streams without ending the process.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void _cexit();
@@ -1854,7 +1805,6 @@ internal static unsafe partial class Module1
     /// <summary>
     /// Ends the process at once; exit handlers do not run.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void abort();
@@ -1867,7 +1817,6 @@ internal static unsafe partial class Module1
     [SuppressUnmanagedCodeSecurity]
     internal static extern void __security_init_cookie();
 
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);

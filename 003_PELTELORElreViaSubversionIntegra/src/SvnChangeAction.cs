@@ -1,0 +1,9 @@
+namespace PELTELOR.ElreVia.SubversionIntegration
+{
+	/// <summary>
+	/// What a commit did to an item.
+	/// </summary>
+	public enum SvnChangeAction
+	{
+	}
+}

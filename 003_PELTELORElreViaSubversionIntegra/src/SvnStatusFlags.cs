@@ -1,0 +1,11 @@
+namespace PELTELOR.ElreVia.SubversionIntegration
+{
+	/// <summary>
+	/// Additional status information about an object.
+	/// </summary>
+	[System.Flags]
+	public enum SvnStatusFlags
+	{
+		None = 0,
+	}
+}

@@ -1,0 +1,10 @@
+// Stand-in for the IDE's released-API marker attribute (the IDE is a host program, not rebuilt).
+namespace PELTELOR.ElreVia.Core.Components
+{
+    using System;
+
+    [AttributeUsage(AttributeTargets.All, Inherited = false)]
+    public sealed class ReleasedClassAttribute : Attribute
+    {
+    }
+}
