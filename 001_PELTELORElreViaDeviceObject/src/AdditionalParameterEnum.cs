@@ -1,0 +1,9 @@
+namespace PELTELOR.ElreVia.DeviceObject
+{
+	/// <summary>
+	/// Setting of the additional parameters of a driver.
+	/// </summary>
+	public enum AdditionalParameterEnum
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace PELTELOR.ElreVia.DeviceObject
+{
+	/// <summary>
+	/// Role of a connector.
+	/// </summary>
+	public enum ConnectorRole
+	{
+	}
+}

@@ -1,0 +1,12 @@
+using PELTELOR.ElreVia.Core.Components;
+
+namespace PELTELOR.ElreVia.DeviceObject
+{
+	/// <summary>
+	/// Adapter of a device.
+	/// </summary>
+	[ReleasedInterface]
+	public interface IAdapter
+	{
+	}
+}

@@ -1,0 +1,13 @@
+using System.ComponentModel;
+using PELTELOR.ElreVia.Core.Components;
+
+namespace PELTELOR.ElreVia.DeviceObject
+{
+	/// <summary>
+	/// Arguments of a logical device event that can be cancelled.
+	/// </summary>
+	[ReleasedClass]
+	public class LogicalDeviceCancelEventArgs : CancelEventArgs
+	{
+	}
+}

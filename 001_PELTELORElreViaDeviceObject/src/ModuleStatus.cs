@@ -1,0 +1,9 @@
+namespace PELTELOR.ElreVia.DeviceObject
+{
+	/// <summary>
+	/// Runtime status of a module.
+	/// </summary>
+	public enum ModuleStatus
+	{
+	}
+}

@@ -1,0 +1,7 @@
+// Stand-in for the IDE's device identification (the IDE is a host program, not rebuilt).
+namespace PELTELOR.ElreVia.Core.Device
+{
+    public interface IDeviceIdentification
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the IDE's namespace PELTELOR.ElreVia.Core.Environment: 001 imports it but names none of its types; this internal class only makes it exist (the IDE is a host program, not rebuilt).
+namespace PELTELOR.ElreVia.Core.Environment
+{
+    internal static class NamespaceAnchor
+    {
+    }
+}
