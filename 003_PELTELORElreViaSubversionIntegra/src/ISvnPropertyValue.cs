@@ -6,5 +6,14 @@ namespace PELTELOR.ElreVia.SubversionIntegration
 	[Core.Components.ReleasedInterface]
 	public interface ISvnPropertyValue
 	{
+		/// <summary>
+		/// The value as text, or null if it is not text.
+		/// </summary>
+		string StringValue { get; }
+
+		/// <summary>
+		/// The value as bytes.
+		/// </summary>
+		byte[] RawValue { get; }
 	}
 }

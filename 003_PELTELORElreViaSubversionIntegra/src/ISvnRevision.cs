@@ -6,5 +6,9 @@ namespace PELTELOR.ElreVia.SubversionIntegration
 	[Core.Components.ReleasedInterface]
 	public interface ISvnRevision
 	{
+		/// <summary>
+		/// Number of the revision.
+		/// </summary>
+		long Revision { get; }
 	}
 }

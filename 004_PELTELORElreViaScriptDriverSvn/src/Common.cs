@@ -10,6 +10,7 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
     using PELTELOR.ElreVia.ScriptEngine;
     using PELTELOR.ElreVia.ScriptEngine.BasicFunctionality;
     using PELTELOR.ElreVia.SubversionIntegration;
+    using PELTELOR.ElreVia.SubversionIntegration.ScriptDriver;
 
     /// <summary>
     ///     Some utility methods.

@@ -3,6 +3,7 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
     using System;
     using System.Collections.Generic;
     using System.Diagnostics.CodeAnalysis;
+    using PELTELOR.ElreVia.Core.Objects;
     using PELTELOR.ElreVia.RevisionControlHooks;
     using PELTELOR.ElreVia.ScriptEngine;
     using PELTELOR.ElreVia.ScriptEngine.BasicFunctionality;

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
-using PELTELOR.ElreVia.Core;
+using PELTELOR.ElreVia.Core.SystemInstances;
 using PELTELOR.ElreVia.ScriptEngine;
 using PELTELOR.ElreVia.ScriptEngine.BasicFunctionality;
 using PELTELOR.ElreVia.SubversionIntegration;

@@ -5,6 +5,7 @@ using PELTELOR.ElreVia.ScriptEngine.BasicFunctionality;
 using PELTELOR.ElreVia.SubversionIntegration;
 using PELTELOR.ElreVia.SubversionIntegration.ScriptDriver;
 using PELTELOR.ElreVia.RevisionControlHooks;
+using SvnFlags = PELTELOR.ElreVia.SubversionIntegration.SvnStatusFlags;
 using System;
 
 namespace PELTELOR.ElreVia.ScriptDriverSvn
@@ -195,7 +196,7 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
 		}
 		#endregion
 
-		public ISvnInfo info
+		public SubversionIntegration.ScriptDriver.ISvnInfo info
 		{
 			get {
 				// Only the first file-kind entry is returned; null if none.

@@ -19,7 +19,7 @@ namespace PELTELOR
 			/// </summary>
 			internal sealed class VersionedProject : AbstractObjectIdOwner, IVersionedProject6, IVersionedProject5, IVersionedProject4, IVersionedProject3, IVersionedProject2, IVersionedProject, IProvidesIsVersioned
 			{
-				internal VersionedProject(IScriptProject project) : base((IScriptTreeObject)project)
+				internal VersionedProject(IScriptProject project) : base(project)
 				{
 				}
 

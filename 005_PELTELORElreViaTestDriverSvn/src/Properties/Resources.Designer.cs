@@ -51,6 +51,15 @@ namespace PELTELOR.ElreVia.TestDriverSvn.Properties {
         }
         
         /// <summary>
+        ///   Sucht eine lokalisierte Zeichenfolge, die Whether to check out as library - may be true, false or autodetect ähnelt.
+        /// </summary>
+        internal static string AsLibraryDescription {
+            get {
+                return ResourceManager.GetString("AsLibraryDescription", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Sucht eine lokalisierte Zeichenfolge, die Commit by TestManager user {0} ähnelt.
         /// </summary>
         internal static string AutoCommitByTestManagerUserX0 {

@@ -132,6 +132,23 @@ namespace PELTELOR.ElreVia.TestDriverSvn.TestConfigPages
             InitializeComponent();
         }
 
+        /// <summary>
+        /// public standard constructor
+        /// </summary>
+        /// <param name="action">target action</param>
+        public SwitchConfigPage(ITestAction action)
+            : this()
+        {
+            this.Action = action;
+            this.DataAccess = Common.Common.CreateTestDataAccess(action);
+            // The integration's URL control takes the place of the placeholder label.
+            this._repositoryUrlControl = Common.Common.SvnIntegration.UIServices.CreateRepositoryUrlControl();
+            this._repositoryUrlControl.Control.Bounds = this._placeHolderLabel.Bounds;
+            this._repositoryUrlControl.Control.Anchor = this._placeHolderLabel.Anchor;
+            this._switchTargetGroupBox.Controls.Remove(this._placeHolderLabel);
+            this._switchTargetGroupBox.Controls.Add(this._repositoryUrlControl.Control);
+        }
+
         #endregion
 
         #region public members

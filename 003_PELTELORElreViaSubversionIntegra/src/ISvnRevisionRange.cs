@@ -1,0 +1,10 @@
+namespace PELTELOR.ElreVia.SubversionIntegration
+{
+	/// <summary>
+	/// A range of revisions.
+	/// </summary>
+	[Core.Components.ReleasedInterface]
+	public interface ISvnRevisionRange
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace PELTELOR.ElreVia.SubversionIntegration
+{
+	/// <summary>
+	/// When objects are locked automatically.
+	/// </summary>
+	public enum SvnAutoLockingMode
+	{
+	}
+}

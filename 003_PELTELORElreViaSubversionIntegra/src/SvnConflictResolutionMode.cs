@@ -1,0 +1,9 @@
+namespace PELTELOR.ElreVia.SubversionIntegration
+{
+	/// <summary>
+	/// How conflicts are resolved.
+	/// </summary>
+	public enum SvnConflictResolutionMode
+	{
+	}
+}

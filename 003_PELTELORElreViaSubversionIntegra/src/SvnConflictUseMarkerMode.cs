@@ -1,0 +1,9 @@
+namespace PELTELOR.ElreVia.SubversionIntegration
+{
+	/// <summary>
+	/// Whether conflict resolution writes conflict markers.
+	/// </summary>
+	public enum SvnConflictUseMarkerMode
+	{
+	}
+}

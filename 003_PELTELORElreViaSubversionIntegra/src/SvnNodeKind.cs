@@ -1,0 +1,10 @@
+namespace PELTELOR.ElreVia.SubversionIntegration
+{
+	/// <summary>
+	/// Kind of a node in a working copy or repository.
+	/// </summary>
+	public enum SvnNodeKind
+	{
+		File,
+	}
+}

@@ -1,0 +1,9 @@
+namespace PELTELOR.ElreVia.SubversionIntegration
+{
+	/// <summary>
+	/// What the next commit does with an object.
+	/// </summary>
+	public enum SvnSchedule
+	{
+	}
+}

@@ -1,0 +1,10 @@
+namespace PELTELOR.ElreVia.SubversionIntegration
+{
+	/// <summary>
+	/// Reasons an SSH host key is not trusted.
+	/// </summary>
+	[System.Flags]
+	public enum SvnSshTrustFailures
+	{
+	}
+}

@@ -1,0 +1,10 @@
+namespace PELTELOR.ElreVia.SubversionIntegration
+{
+	/// <summary>
+	/// Which version information an import stores.
+	/// </summary>
+	public enum SvnVersionInfoMode
+	{
+		All,
+	}
+}
