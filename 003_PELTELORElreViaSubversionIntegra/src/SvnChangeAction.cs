@@ -5,5 +5,9 @@ namespace PELTELOR.ElreVia.SubversionIntegration
 	/// </summary>
 	public enum SvnChangeAction
 	{
+		Add,
+		Delete,
+		Modify,
+		Replace,
 	}
 }

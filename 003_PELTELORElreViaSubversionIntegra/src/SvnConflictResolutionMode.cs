@@ -5,5 +5,9 @@ namespace PELTELOR.ElreVia.SubversionIntegration
 	/// </summary>
 	public enum SvnConflictResolutionMode
 	{
+		UseDefault,
+		Manual,
+		Mine,
+		Theirs,
 	}
 }

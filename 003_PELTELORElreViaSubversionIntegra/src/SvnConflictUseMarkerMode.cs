@@ -5,5 +5,8 @@ namespace PELTELOR.ElreVia.SubversionIntegration
 	/// </summary>
 	public enum SvnConflictUseMarkerMode
 	{
+		UseDefault,
+		Never,
+		Always,
 	}
 }

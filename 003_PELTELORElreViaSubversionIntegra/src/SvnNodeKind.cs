@@ -6,5 +6,6 @@ namespace PELTELOR.ElreVia.SubversionIntegration
 	public enum SvnNodeKind
 	{
 		File,
+		Directory,
 	}
 }

@@ -5,5 +5,9 @@ namespace PELTELOR.ElreVia.SubversionIntegration
 	/// </summary>
 	public enum SvnSchedule
 	{
+		Normal,
+		Add,
+		Delete,
+		Replace,
 	}
 }

@@ -429,6 +429,8 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
         {
             ISvnObjectInfo objectInfo = SvnIntegration.CommonServices.GetObjectInfo(id);
             IPSNode node = objectInfo.Node;
+            if (node == null)
+                return project.Extender;
 
             // Deleted nodes have no live project object, so they are wrapped in a
             // DeletedScriptObject and its extender is returned instead of asking the project

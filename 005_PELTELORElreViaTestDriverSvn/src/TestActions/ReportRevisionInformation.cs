@@ -47,7 +47,7 @@ namespace PELTELOR.ElreVia.TestDriverSvn.TestActions
             var versions = Common.ProjectServices.GetInfo(Common.PrimaryProjectId, Common.CommonServices.CreateRevision(SvnRevisionType.Head), SvnDepth.Empty, null, null);
             Uri url = versions.First().Url;
 
-            String resultInfo = String.Format(Resources.VersionInfoSummaryPattern, url, versionSummary.VersionSummary);
+            String resultInfo = String.Format(Resources.VersionInfoSummaryPattern, url, Environment.NewLine, versionSummary.VersionSummary);
 
             helper.AddResultInformation(resultInfo, Scope.TestCaseContext);
 
@@ -137,7 +137,7 @@ namespace PELTELOR.ElreVia.TestDriverSvn.TestActions
             Common.TestConfigurationHelper.ValidateOptionalNonEmptyStringParameterValue(action, ADD_INFO_URL_TO_VARIABLE, out msg);
             if (msg != null) { messages.Add(msg); }
 
-	        Common.TestConfigurationHelper.ValidateOptionalNonEmptyStringParameterValue(action, ADD_INFO_TO_HEADER, out msg);
+	        Common.TestConfigurationHelper.ValidateOptionalNonEmptyStringParameterValue(action, ADD_INFO_SUMMARY_TO_VARIABLE, out msg);
             if (msg != null) { messages.Add(msg); }
 
             return messages;
