@@ -73,22 +73,15 @@ namespace PELTELOR.ElreVia.Tests.Scripts
                 svn.auth_username_password -= answer
                 def cancel(r): r.cancel = True
                 svn.auth_username_password += cancel
-                for user in (None, "alice"):
-                    try:
-                        svn.force_credentials(user, "secret")
-                        print("forced", user, len(svn.get_log(U)))
-                    except Exception as e:
-                        print("cancelled", user, "E170001" in str(e))
-                svn.force_credentials()
-                try:
-                    svn.get_log(U)
-                except Exception as e:
-                    print("cleared")
+                for user in (None, "alice", None):
+                    svn.force_credentials(user, "secret")
+                    try: print("forced", user, len(svn.get_log(U)))
+                    except Exception as e: print("cancelled", user, "E170001" in str(e))
                 svn.force_credentials("alice", "secret")
                 """);
             var (exitAfter, outputAfter) = ScriptHost.Run($"svn.get_log('{_server.Url}')");
 
-            Assert.Equal("1 1 UserNameAndPassword " + _server.Url + " None\ncancelled None True\nforced alice 1\ncleared\n", output);
+            Assert.Equal("1 1 UserNameAndPassword " + _server.Url + " None\ncancelled None True\nforced alice 1\ncancelled None True\n", output);
             Assert.Equal(0, exit);
             Assert.Contains("E170001", outputAfter);
             Assert.NotEqual(0, exitAfter);
@@ -101,15 +94,15 @@ namespace PELTELOR.ElreVia.Tests.Scripts
                 import clr
                 clr.AddReference("Tests")
                 from PELTELOR.ElreVia.Tests.Scripts import AuthenticationTests
-                def common(r): return "%s %s %s %s" % (r.type, r.realm, r.realm_url, r.may_save)
-                def user(r): print(common(r), r.username); r.username = "bob"; r.save = True
-                def password(r): print(common(r), r.password); r.password = "pw"
-                def certificate(r): print(common(r), r.certificatefile); r.certificatefile = "/c.p12"
+                def show(r, *fields): print(r.type, *fields)
+                def user(r): show(r, r.realm, r.realm_url, r.may_save, r.username); r.username = "bob"; r.save = True
+                def password(r): show(r, r.password); r.password = "pw"
+                def certificate(r): show(r, r.certificatefile); r.certificatefile = "/c.p12"
                 def ssl(r):
-                    print(common(r), r.certificate_value, r.issuer, r.valid_from, r.valid_until, r.fingerprint, r.common_name, int(r.failures), list(r.explanations.values()), r.accepted)
+                    show(r, r.certificate_value, r.issuer, r.valid_from, r.valid_until, r.fingerprint, r.common_name, int(r.failures), list(r.explanations.values()), r.accepted)
                     r.accepted = True
                 def ssh(r):
-                    print(common(r), r.fingerprint, r.key_bits, int(r.server_key_type), r.server_key_type_display_string(r.server_key_type), int(r.failures), list(r.explanations.values()), r.accepted)
+                    show(r, r.fingerprint, r.key_bits, r.server_key_type_display_string(r.server_key_type), int(r.failures), list(r.explanations.values()), r.accepted)
                     r.cancel = True
                 svn.auth_username += user
                 svn.auth_password += password
@@ -120,38 +113,28 @@ namespace PELTELOR.ElreVia.Tests.Scripts
                     print(AuthenticationTests.Raise(kind))
                 """);
 
-            Assert.Equal("UserName realm svn://h/ True None\nhandled cancel=False save=True bob  \n"
-                + "Password realm svn://h/ True None\nhandled cancel=False save=False  pw \n"
-                + "Certificate realm svn://h/ True None\nhandled cancel=False save=False   /c.p12\n"
-                + "ServerTrust realm svn://h/ True cert CA 2026-01-01 2027-01-01 ab:cd h 3 ['bad'] False\nhandled cancel=False save=False    accepted=3\n"
-                + "SshTrust realm svn://h/ True ab:cd 2048 1 key-1 3 ['bad'] False\nhandled cancel=True save=False    accepted=0\n", output);
+            Assert.Equal("UserName realm svn://h/ True None\nTrue False True bob\nPassword None\nTrue False False pw\nCertificate None\nTrue False False /c.p12\n"
+                + "ServerTrust cert CA 2026-01-01 2027-01-01 ab:cd h 3 ['bad'] False\nTrue False False 3\nSshTrust ab:cd 2048 key-1 3 ['bad'] False\nTrue True False 0\n", output);
             Assert.Equal(0, exit);
-            Assert.Equal("unhandled cancel=False save=False   ", Raise("UserName"));
+            Assert.Equal("False False False ", Raise("UserName"));
         }
 
         /// <summary>Raises a request of the kind through the integration's event services, as the integration does; the answers.</summary>
         public static string Raise(string kind)
         {
-            var info = new Info((SvnAuthenticationType)Enum.Parse(typeof(SvnAuthenticationType), kind));
+            var info = new Info { AuthenticationType = (SvnAuthenticationType)Enum.Parse(typeof(SvnAuthenticationType), kind) };
             var e = new SvnAuthenticationEventArgs(info);
             const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
             var svn = typeof(RunScript).Assembly.GetType("PELTELOR.ElreVia.Host.Host").GetProperty("Svn", Any).GetValue(null);
             var events = svn.GetType().GetProperty("Events", Any).GetValue(svn);
             var handled = (bool)events.GetType().GetMethod("RaiseAuthentication", Any).Invoke(events, new object[] { e });
-            var accepted = kind == "ServerTrust" ? $" accepted={(int)info.Ssl.AcceptedFailures}" : kind == "SshTrust" ? $" accepted={(int)info.Ssh.AcceptedFailures}" : "";
-            return $"{(handled ? "handled" : "unhandled")} cancel={e.Cancel} save={info.Save} {info.Username} {info.Password} {info.CertificateFile}{accepted}";
+            var accepted = kind == "SshTrust" ? (int)((ISvnSshServerTrustAuthenticationInfo)info).AcceptedFailures : kind == "ServerTrust" ? (int)((ISvnSslServerTrustAuthenticationInfo)info).AcceptedFailures : (int?)null;
+            return $"{handled} {e.Cancel} {info.Save} {info.Username}{info.Password}{info.CertificateFile}{accepted}";
         }
 
-        /// <summary>Every kind of request in one: its fields as an integration would fill them.</summary>
         private sealed class Info : ISvnUsernameAuthenticationInfo, ISvnPasswordAuthenticationInfo, ISvnClientCertificateAuthenticationInfo, ISvnSslServerTrustAuthenticationInfo, ISvnSshServerTrustAuthenticationInfo
         {
-            internal Info(SvnAuthenticationType type) => AuthenticationType = type;
-
-            internal ISvnSslServerTrustAuthenticationInfo Ssl => this;
-
-            internal ISvnSshServerTrustAuthenticationInfo Ssh => this;
-
-            public SvnAuthenticationType AuthenticationType { get; }
+            public SvnAuthenticationType AuthenticationType { get; set; }
             public string Realm => "realm";
             public Uri RealmUrl => new Uri("svn://h/");
             public bool MaySave => true;

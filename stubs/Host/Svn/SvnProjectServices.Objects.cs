@@ -159,7 +159,7 @@ namespace PELTELOR.ElreVia.Host.Svn
                     }
                 }
             }
-            Console.Error.WriteLine("DBG " + action + " " + original.Count + " +" + added.Count + " -" + removed.Count); return added.Count == 0 && removed.Count == 0 ? DialogResult.OK : DialogResult.Yes;
+            return added.Count == 0 && removed.Count == 0 ? DialogResult.OK : DialogResult.Yes;
         }
 
         /// <summary>Update keeps its selection as given.</summary>
@@ -220,7 +220,6 @@ namespace PELTELOR.ElreVia.Host.Svn
                 var project = _svn.Common.ProjectOf(id);
                 for (var stPath = ParentOf(_svn.Common.RelativePathOf(id)); stPath.Length > 0; stPath = ParentOf(stPath))
                 {
-                    Console.Error.WriteLine("DBG2 [" + stPath + "] " + string.Join(",", entriesOf(project).Select(kv => kv.Key + "=" + kv.Value.Item)));
                     if (!entriesOf(project).TryGetValue(stPath, out var entry) || entry.Item != "added")
                         break;
                     var parentId = new SvnObjectId(project.Handle, project.GuidOf(stPath));

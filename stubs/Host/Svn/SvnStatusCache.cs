@@ -33,7 +33,7 @@ namespace PELTELOR.ElreVia.Host.Svn
                 flags |= SvnStatusFlags.Locked;
             if (own.Changelist == "ignore-on-commit" || SvnProjectServices.IsIgnoredFolder(project, stPath))
                 flags |= SvnStatusFlags.IgnoreOnCommit;
-            if (own.InExternal || stPath.Length > 0 && _svn.Client.Run(project.Path, "info", "--show-item", "wc-root", stPath).Trim() != SvnCommonServices.WcRootOf(project))
+            if (own.InExternal || stPath.Length > 0 && own.Revision >= 0 && _svn.Client.Run(project.Path, "info", "--show-item", "wc-root", stPath).Trim() != SvnCommonServices.WcRootOf(project))
                 flags |= SvnStatusFlags.IsExternal;
             if (own.Item == "replaced")
                 flags |= SvnStatusFlags.IsReplaced;
