@@ -9,6 +9,7 @@ namespace PELTELOR.ElreVia.Host
     using PELTELOR.ElreVia.ScriptDriverSvn;
     using PELTELOR.ElreVia.ScriptEngine;
     using PELTELOR.ElreVia.SubversionIntegration;
+    using PELTELOR.ElreVia.TestManager;
     using HostSvnIntegration = PELTELOR.ElreVia.Host.Svn.HostSvnIntegration;
 
     internal static class Host
@@ -22,6 +23,9 @@ namespace PELTELOR.ElreVia.Host
         internal static HostScriptEngine Engine { get; } = new HostScriptEngine();
 
         internal static HostScriptExecutor Executor { get; } = new HostScriptExecutor(Engine);
+
+        /// <summary>The Test Manager's driver of 005, created by its type guid at the start.</summary>
+        internal static ITestDriver TestDriver { get; private set; }
 
         /// <summary>Registers the system instances and creates the plug-ins' entry classes, once.</summary>
         internal static void Start()
@@ -38,9 +42,11 @@ namespace PELTELOR.ElreVia.Host
             factory.RegisterType(typeof(ScriptDriverProjects));
             factory.RegisterType(typeof(SvnObjectExtender));
             factory.RegisterType(typeof(PELTELOR.ElreVia.ScriptDriverSvn.ScriptDriverSvn));
+            factory.RegisterType(typeof(TestDriverSvn.TestDriverSvn));
             Engine.Extenders.Add(factory.CreateInstance<IObjectExtender>(TypeGuidAttribute.FromType(typeof(SvnObjectExtender)).Guid, null));
             Executor.ProvideObjectForScript("projects", new ScriptProjects());
             factory.CreateInstance<IScriptDriver>(TypeGuidAttribute.FromType(typeof(PELTELOR.ElreVia.ScriptDriverSvn.ScriptDriverSvn)).Guid, null).OnDriverLoad(Executor);
+            TestDriver = factory.CreateInstance<ITestDriver>(TypeGuidAttribute.FromType(typeof(TestDriverSvn.TestDriverSvn)).Guid, null);
         }
     }
 }

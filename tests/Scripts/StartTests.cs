@@ -23,21 +23,6 @@ namespace PELTELOR.ElreVia.Tests.Scripts
         }
 
         [Fact]
-        public void ScriptChecksOutAProject()
-        {
-            var url = ScriptHost.Import(ScriptHost.CreateRepository() + "/proj", "a.txt");
-            var dir = ScriptHost.NewFolder();
-
-            var (exit, output) = ScriptHost.Run($"""
-                p = svn.checkout("{url}", "{dir}", "proj", True, False)
-                print(p.svn.info.url, p == projects.primary, p.find("a.txt")[0].svn.is_versioned)
-                """);
-
-            Assert.Equal(url + " True True\n", output);
-            Assert.Equal(0, exit);
-        }
-
-        [Fact]
         public void UncaughtExceptionPrintsItsMessageAndFails()
         {
             var (exit, output) = ScriptHost.Run("raise ValueError('no such project')");

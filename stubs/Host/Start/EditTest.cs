@@ -16,7 +16,7 @@ namespace PELTELOR.ElreVia.Host
             {
                 Host.Start();
                 var action = new HostTestAction(stVerb, values);
-                var page = (ITestCaseConfiguratorPage2)new TestDriverSvn.TestDriverSvn().CreateConfigPages(action)?.FirstOrDefault();
+                var page = (ITestCaseConfiguratorPage2)Host.TestDriver.CreateConfigPages(action)?.FirstOrDefault();
                 if (page == null)
                 {
                     Console.WriteLine("The action {0} has no configuration page.", stVerb);

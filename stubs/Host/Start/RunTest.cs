@@ -21,7 +21,7 @@ namespace PELTELOR.ElreVia.Host
                 inputArgs[input.Key].Value = input.Value;
             var outputArgs = new HostTestArguments();
             var context = new HostExecutionContext();
-            var driver = new TestDriverSvn.TestDriverSvn();
+            var driver = Host.TestDriver;
             if (!driver.Verbs.Contains(stVerb))
             {
                 Console.Error.WriteLine("unknown verb {0}; the verbs: {1}", stVerb, string.Join(", ", driver.Verbs));
