@@ -69,7 +69,8 @@ namespace PELTELOR.ElreVia.Tests.Scripts
                     r.username, r.password = "alice", "secret"
                 svn.auth_username_password += answer
                 p = svn.checkout(U, r"{{dir}}", "p", True, False)
-                print(p.svn.info.revision, len(svn.get_log(U)), asked[-1])
+                p.svn.update(None, True, False)
+                print(p.svn.info.revision, len(svn.get_log(U)), len(set(asked)), asked[-1])
                 svn.auth_username_password -= answer
                 def cancel(r): r.cancel = True
                 svn.auth_username_password += cancel
@@ -81,7 +82,7 @@ namespace PELTELOR.ElreVia.Tests.Scripts
                 """);
             var (exitAfter, outputAfter) = ScriptHost.Run($"svn.get_log('{_server.Url}')");
 
-            Assert.Equal("1 1 UserNameAndPassword " + _server.Url + " None\ncancelled None True\nforced alice 1\ncancelled None True\n", output);
+            Assert.Equal("1 1 1 UserNameAndPassword " + _server.Url + " None\ncancelled None True\nforced alice 1\ncancelled None True\n", output);
             Assert.Equal(0, exit);
             Assert.Contains("E170001", outputAfter);
             Assert.NotEqual(0, exitAfter);

@@ -211,6 +211,7 @@ namespace PELTELOR.ElreVia.Tests.Scripts
                 p.svn.revert(True)
                 System.IO.Directory.Delete(p.path + "/ng", True)
                 p.svn.revert(True)
+                p.svn.revert(True)
                 print(names(p.svn.get_children(True)))
                 """, dir);
 

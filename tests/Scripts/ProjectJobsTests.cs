@@ -46,7 +46,7 @@ namespace PELTELOR.ElreVia.Tests.Scripts
                 print(p.path == D + "/head", p.svn.info.revision, projects.primary == p)
                 p = svn.checkout(System.Uri(U), D, "two", 2, False, True)
                 print(p.svn.info.revision, projects.primary == p)
-                p = svn.checkout(U, D, "date", svn.get_log(U, 2)[0].time.AddSeconds(1), False, False)
+                p = svn.checkout(U, D, "date", svn.get_log(U, 2)[0].time, False, False)
                 print(p.svn.info.revision)
                 p = svn.checkout(System.Uri(U), D, "lib", False, False, True)
                 print(p.svn.info.revision, p.svn.is_versioned, p.find("b.txt")[0].svn.is_versioned)

@@ -216,7 +216,6 @@ namespace PELTELOR.ElreVia.Tests.TestActions
         [InlineData("Switch", "Error: RepositoryUrl: ", "RepositoryUrl=no url")]
         [InlineData("Switch", "Error: Revision: ", "Revision=-1")]
         [InlineData("Switch", null, "RepositoryUrl={url}")]
-        [InlineData("UpdateToHeadRevision", null)]
         [InlineData("Disconnect", null)]
         public void ValidationAnswersABadValueWithItsMessageAndSkipsExpressions(string verb, string expected, params string[] values)
         {

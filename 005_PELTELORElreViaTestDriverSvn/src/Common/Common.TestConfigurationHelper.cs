@@ -37,9 +37,9 @@ namespace PELTELOR.ElreVia.TestDriverSvn.Common
             /// <summary>
             ///     Gets a mandatory boolean value.
             /// </summary>
-            internal static bool GetBoolParameterValue(ITestAction action, string stName, ITestCaseInputArguments inputArgs = null)
+            internal static bool GetBoolParameterValue(ITestAction action, string stName)
             {
-                return ParseBool(stName, GetStringParameterValue(action, stName, true, inputArgs));
+                return ParseBool(stName, GetStringParameterValue(action, stName, true));
             }
 
             /// <summary>

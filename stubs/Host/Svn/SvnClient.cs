@@ -44,7 +44,7 @@ namespace PELTELOR.ElreVia.Host.Svn
                 int nExit = Execute("svn", stWorkingDirectory, full, out stOut, out stErr);
                 if (nExit == 0)
                     return stOut;
-                if (nAttempt < 3 && IsAuthenticationFailure(stErr) && AskCredentials(args, ref stUserName, ref stPassword))
+                if (nAttempt < 3 && IsAuthenticationFailure(stErr) && AskCredentials(stWorkingDirectory, args, ref stUserName, ref stPassword))
                     continue;
                 throw CreateException(stErr);
             }
@@ -94,10 +94,12 @@ namespace PELTELOR.ElreVia.Host.Svn
             return stError.Contains("E170001") || stError.Contains("E215004") || stError.Contains("E170013") && stError.Contains("uthenticat");
         }
 
-        private bool AskCredentials(string[] args, ref string stUserName, ref string stPassword)
+        private bool AskCredentials(string stWorkingDirectory, string[] args, ref string stUserName, ref string stPassword)
         {
             // HOOK (authentication): raises the pushed authentication handler with a user-name-and-password request.
-            var stUrl = args.FirstOrDefault(a => a.Contains("://"));
+            // The URL argument without its peg revision, else the working copy's URL (a local call).
+            var stUrl = args.FirstOrDefault(a => a.Contains("://")) ?? (Execute("svn", stWorkingDirectory, new[] { "info", "--show-item", "url", "--non-interactive" }, out var stOut, out _) == 0 ? stOut.Trim() : null);
+            stUrl = stUrl == null ? null : Regex.Replace(stUrl, "(?<=://[^/]+/.*)@[^/]*$", "");
             Uri url = null;
             if (stUrl != null)
                 Uri.TryCreate(stUrl, UriKind.Absolute, out url);

@@ -48,7 +48,7 @@ namespace PELTELOR.ElreVia.Host.Svn
         public override string ToString()
         {
             if (Date != null)
-                return "{" + Date.Value.ToString("yyyy-MM-dd'T'HH:mm:ss'Z'", CultureInfo.InvariantCulture) + "}";
+                return "{" + Date.Value.ToString(Date.Value.Ticks % TimeSpan.TicksPerSecond == 0 ? "yyyy-MM-dd'T'HH:mm:ss'Z'" : "yyyy-MM-dd'T'HH:mm:ss.ffffff'Z'", CultureInfo.InvariantCulture) + "}";
             if (Revision >= 0)
                 return Revision.ToString(CultureInfo.InvariantCulture);
             switch (Type)
