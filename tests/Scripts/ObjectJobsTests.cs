@@ -108,7 +108,7 @@ namespace PELTELOR.ElreVia.Tests.Scripts
             ScriptHost.Svn("checkout", url, other);
             ScriptHost.Svn("lock", "-m", "theirs", Path.Combine(other, "b.txt"));
 
-            var (exit, output) = ScriptHost.Run(Names + """
+            var (exit, output) = ScriptHost.Run(Names + "other = r'" + other + "'\n" + """
                 a, b, c, e = [p.svn.find(*n.split("/"))[0] for n in ("a.txt", "b.txt", "d/c.txt", "d/e.txt")]
                 d = c.parent
                 def locks(): return [o.svn.is_locked for o in (a, b, c, e)]
@@ -129,16 +129,18 @@ namespace PELTELOR.ElreVia.Tests.Scripts
                 svn.working_set_modified += mod
                 p.svn.lock([a, b, c], "mine", False)
                 print(locks())
+                System.Diagnostics.Process.Start("svn", "lock -q --force " + other + "/a.txt").WaitForExit()
+                p.svn.revalidate_locks()
+                print(locks())
                 p.svn.unlock([])
                 print(locks())
-                p.svn.revalidate_locks()
                 """, dir);
 
             Assert.Equal(
                 "[True, False, False, False]\n[False, False, True, True]\n[False, False, False, False]\n"
                 + "refused True\n[False, True, False, False]\n"
-                + "MustBeUnlocked ['b.txt'] ['a.txt', 'c.txt']\n[True, True, True, False]\n"
-                + "MustBeOurLock ['e.txt'] ['proj', 'a.txt', 'b.txt', 'd', 'c.txt']\n"
+                + "MustBeUnlocked ['b.txt'] ['a.txt', 'c.txt']\n[True, True, True, False]\n[False, True, True, False]\n"
+                + "MustBeOurLock ['a.txt', 'e.txt'] ['proj', 'b.txt', 'd', 'c.txt']\n"
                 + "[False, False, False, False]\n", output);
             Assert.Equal(0, exit);
         }

@@ -147,6 +147,7 @@ namespace PELTELOR.ElreVia.Tests.Scripts
             ScriptHost.Svn("changelist", "ignore-on-commit", Path.Combine(dir, "sub", "two.txt"));
             ScriptHost.Svn("changelist", "mine", Path.Combine(dir, "three.txt"));
             ScriptHost.Svn("lock", Path.Combine(dir, "one.txt"));
+            ScriptHost.Svn("propset", "x", "y", Path.Combine(dir, "sub"));
 
             var (exit, output) = ScriptHost.Run($$"""
                 import System
@@ -159,13 +160,14 @@ namespace PELTELOR.ElreVia.Tests.Scripts
                 p.svn.commit("two objects", [one, three], True, True)
                 print(p.svn.get_version_summary().version_summary, one.svn.is_locked, three.svn.has_modifications)
                 System.IO.File.AppendAllText(r"{{dir}}/one.txt", "again\n")
-                p.svn.commit("the project", None, False, False)
+                p.svn.find("sub", False)[0].svn.ignore_on_commit = True
+                p.svn.commit("one.txt", None, False, False)
                 print(p.svn.get_version_summary().version_summary, one.svn.is_locked, p.find("two.txt")[0].svn.ignore_on_commit)
                 """, dir);
 
             Assert.Equal("True 1 True True Normal 1\n1 1 True False 1M\n1:2M True False\n1:3M False True\n", output);
             Assert.Contains("--- Changelist 'mine'", ScriptHost.Svn("status", dir));
-            Assert.DoesNotContain("two.txt", ScriptHost.Svn("log", "-v", "-r", "2:HEAD", url));
+            Assert.DoesNotContain("sub", ScriptHost.Svn("log", "-v", "-r", "2:HEAD", url));
             Assert.Equal(0, exit);
         }
 

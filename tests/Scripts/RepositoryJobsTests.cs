@@ -99,7 +99,7 @@ namespace PELTELOR.ElreVia.Tests.Scripts
                 """, dir);
 
             Assert.Equal("refused: The project contains local modifications. | a.txt r3 \n"
-                + "a.txt  | sub/b.txt local  | a.txt: modified; sub/b.txt: modified\n", output);
+                + "a.txt  | sub/b.txt  | a.txt: modified\n", output);
             Assert.Equal(0, exit);
         }
 

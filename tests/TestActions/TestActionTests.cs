@@ -109,6 +109,7 @@ namespace PELTELOR.ElreVia.Tests.TestActions
         {
             var wc = WorkingCopy(out var trunk);
             Change(wc);
+            File.WriteAllText(Path.Combine(wc, "u.txt"), "unversioned\n");
             ScriptHost.Svn("switch", trunk.Replace("/trunk", "/branches/b1/src"), Path.Combine(wc, "src"));
             ScriptHost.Svn("update", "-r1", "--depth", "empty", wc);
             string[] checks = { "CheckNoModifications=true", "CheckSingleRevision=true", "CheckForCleanState=true" };
@@ -116,14 +117,13 @@ namespace PELTELOR.ElreVia.Tests.TestActions
             var (exit, output) = Run("CheckForLocalChanges", wc, checks.Append("CheckListModifications=ModifiedTree").ToArray());
 
             Assert.Equal(1, exit);
-            Assert.Contains("report (AllUser): <ol>", output);
-            Assert.Contains("<li>/a.txt</li>", output);
+            Assert.Contains("report (AllUser): <ol>\n  <li>/a.txt</li>\n</ol>\n", output);
             Assert.Contains("\nFAILED: Revision check failed. Modifications in ", output);
             Assert.Contains("Revision check failed. Revisions beetween 1 and 2 exists.\n", output);
             Assert.EndsWith("Revision check failed. There are subtrees that differ from the repository..\n", output);
 
             (exit, output) = Run("CheckForLocalChanges", wc, "CheckNoModifications=false", "CheckSingleRevision=false", "CheckForCleanState=false", "CheckListModifications=CountModified");
-            Assert.Matches(@"^report \(AllUser\): Revision check failed. Modifications in \d+ files.\nPASSED\n$", output);
+            Assert.Equal("report (AllUser): Revision check failed. Modifications in 1 files.\nPASSED\n", output);
             Assert.Equal(0, exit);
         }
 
@@ -137,6 +137,7 @@ namespace PELTELOR.ElreVia.Tests.TestActions
             Assert.Equal((0, current + "output upd = False\nPASSED\n"), Run("CheckForUpdates", wc, "CheckForUpdatesMode=OutputBooleanToVariable", "CheckForUpdatesOutputVariable=upd"));
 
             ScriptHost.Svn("delete", trunk + "/a.txt", "-m", "gone");
+            ScriptHost.Svn("mkdir", trunk + "/new", "-m", "added");
 
             const string changes = "report (AllUser): Revision check successful. The project has been updated..\n";
             Assert.Equal((1, "FAILED: Revision check successful. The project has been updated..\n"), Run("CheckForUpdates", wc, "CheckForUpdatesMode=RequireCurrent"));

@@ -150,13 +150,11 @@ namespace PELTELOR.ElreVia.Host.Svn
             return node == null ? GetObjectInfo(id) : new SvnObjectInfo(id, stRelativePath, node);
         }
 
-        /// <summary>The working copy root of a project folder (the nearest folder holding ".svn"), or null.</summary>
-        internal static string WcRootOf(HostProject project)
+        /// <summary>The working copy root of a project folder that svn knows itself (`svn info --show-item wc-root`), or null.</summary>
+        internal string WcRootOf(HostProject project)
         {
-            for (var dir = new DirectoryInfo(project.Path); dir != null; dir = dir.Parent)
-                if (Directory.Exists(Path.Combine(dir.FullName, ".svn")))
-                    return dir.FullName;
-            return null;
+            string stOutput, stError;
+            return _svn.Client.TryRun(project.Path, out stOutput, out stError, "info", "--show-item", "wc-root", ".") ? stOutput.Trim() : null;
         }
     }
 }

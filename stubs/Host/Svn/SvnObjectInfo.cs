@@ -18,7 +18,7 @@ namespace PELTELOR.ElreVia.Host.Svn
         /// <summary>Project-relative path ("/" separated; "" for the project).</summary>
         internal string RelativePath { get; }
 
-        /// <summary>The node of the object: a HostNode, a deleted node, or null for the project.</summary>
+        /// <summary>The node of the object: a HostNode, a deleted node, or null for the project and for an object that only the repository holds.</summary>
         public IPSNode Node { get; }
 
         public int ProjectHandle => ((SvnObjectId)ObjectId).ProjectHandle;

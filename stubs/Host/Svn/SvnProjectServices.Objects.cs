@@ -54,7 +54,7 @@ namespace PELTELOR.ElreVia.Host.Svn
         {
             var args = new List<string> { "lock" };
             if (stMessage != null)
-                args.AddRange(new[] { "-m", stMessage });
+                args.AddRange(new[] { "--force-log", "-m", stMessage });
             if (bStealLock)
                 args.Add("--force");
             foreach (var group in ByProject(objectIds))
@@ -99,10 +99,15 @@ namespace PELTELOR.ElreVia.Host.Svn
             }
         }
 
-        /// <summary>Status against the server (`svn status -u`).</summary>
+        /// <summary>Status against the server (`svn status -u`); a lock that the server no longer holds with this working copy's token (stolen or broken) is dropped by `svn update --depth empty -r BASE`.</summary>
         public void RevalidateLocks(int nProjectHandle, ISvnReporter reporter)
         {
-            SvnReporter.Report(reporter, _svn.Client.Run(_svn.Projects.Get(nProjectHandle).Path, "status", "-u", "."));
+            var stPath = _svn.Projects.Get(nProjectHandle).Path;
+            var lost = _svn.Client.RunXml(stPath, "status", "-u", ".").Descendants("entry")
+                .Where(e => e.Element("wc-status")?.Element("lock") != null && (string)e.Element("wc-status").Element("lock").Element("token") != (string)e.Element("repos-status")?.Element("lock")?.Element("token"))
+                .Select(e => (string)e.Attribute("path")).ToList();
+            if (lost.Count > 0)
+                SvnReporter.Report(reporter, _svn.Client.Run(stPath, new[] { "update", "--depth", "empty", "-r", "BASE" }.Concat(lost).ToArray()));
         }
 
         /// <summary>Keeps what the action can act on (the rest is removed); commit adds scheduled-to-add parents, a parent in ignore-on-commit is a conflict. OK unchanged, Yes changed, Cancel on an unhandled conflict.</summary>
@@ -187,19 +192,19 @@ namespace PELTELOR.ElreVia.Host.Svn
         }
 
         /// <summary>Whether a folder sits in the stand-in's own ignore-on-commit list (a file in the working copy's admin folder).</summary>
-        internal static bool IsIgnoredFolder(HostProject project, string stRelativePath)
+        internal bool IsIgnoredFolder(HostProject project, string stRelativePath)
         {
             var stFile = IgnoredFoldersFileOf(project);
             return stFile != null && File.Exists(stFile) && File.ReadAllLines(stFile).Contains(project.FullPathOf(stRelativePath));
         }
 
-        private static string IgnoredFoldersFileOf(HostProject project)
+        private string IgnoredFoldersFileOf(HostProject project)
         {
-            var stRoot = SvnCommonServices.WcRootOf(project);
+            var stRoot = _svn.Common.WcRootOf(project);
             return stRoot == null ? null : Path.Combine(stRoot, ".svn", "elrevia-" + IgnoreOnCommit);
         }
 
-        private static void SetIgnoredFolders(HostProject project, IEnumerable<string> folders, bool bIgnored)
+        private void SetIgnoredFolders(HostProject project, IEnumerable<string> folders, bool bIgnored)
         {
             var stFile = IgnoredFoldersFileOf(project);
             var lines = new HashSet<string>(File.Exists(stFile) ? File.ReadAllLines(stFile) : new string[0]);

@@ -49,14 +49,15 @@ namespace PELTELOR.ElreVia.Host.Svn
             var args = new List<string> { "copy" };
             if (SvnRevision.ArgOf(revision) != "WORKING")
                 AddRevision(args, revision);
-            args.AddRange(new[] { ".", url.AbsoluteUri, "-m", stMessage ?? "" });
+            args.AddRange(new[] { ".", url.AbsoluteUri, "--force-log", "-m", stMessage ?? "" });
             _svn.Client.Run(_svn.Projects.Get(nProjectHandle).Path, args.ToArray());
         }
 
-        /// <summary>Updates the project to HEAD (pinned to its number), then reverse merges `svn merge -r HEAD:REV .`.</summary>
+        /// <summary>Discards the local changes (`svn revert`), updates the project to HEAD (pinned to its number), then reverse merges `svn merge -r HEAD:REV .`.</summary>
         public void RevertProjectToRevision(int nProjectHandle, bool bRecursive, ISvnRevision revision, ISvnReporter reporter)
         {
             var stPath = _svn.Projects.Get(nProjectHandle).Path;
+            _svn.Client.Run(stPath, "revert", "--depth", bRecursive ? "infinity" : "empty", ".");
             var stHead = _svn.Client.Run(stPath, "info", "--show-item", "revision", "-r", "HEAD", ".").Trim();
             _svn.Client.Run(stPath, "update", "-r", stHead, ".");
             _svn.Client.Run(stPath, "merge", "-r", stHead + ":" + SvnRevision.ArgOf(revision), "--depth", bRecursive ? "infinity" : "empty", ".");

@@ -48,7 +48,7 @@ namespace PELTELOR.ElreVia.Host.Svn
         public void ImportProject(int nProjectHandle, Uri url, string stMessage, SvnVersionInfoMode versionInfoMode, ISvnReporter reporter)
         {
             var project = _svn.Projects.Get(nProjectHandle);
-            SvnReporter.Report(reporter, _svn.Client.Run(project.Path, "import", ".", url.AbsoluteUri, "-m", stMessage ?? ""));
+            SvnReporter.Report(reporter, _svn.Client.Run(project.Path, "import", ".", url.AbsoluteUri, "--force-log", "-m", stMessage ?? ""));
             SvnReporter.Report(reporter, _svn.Client.Run(project.Path, "checkout", "--force", url.AbsoluteUri, "."));
         }
 
@@ -65,11 +65,11 @@ namespace PELTELOR.ElreVia.Host.Svn
                 var status = new List<string> { "status", "--ignore-externals", "--depth", DepthOf(depth) };
                 status.AddRange(TargetsOf(group));
                 var paths = SvnXml.ReadStatus(_svn.Client.RunXml(group.Key.Path, status.ToArray()))
-                    .Where(e => SvnStatusCache.IsLocalChange(e) && e.Changelist != "ignore-on-commit")
+                    .Where(e => SvnStatusCache.IsLocalChange(e) && e.Changelist != IgnoreOnCommit && !IsIgnoredFolder(group.Key, SvnCommonServices.PathOf(e.Path)))
                     .Select(e => SvnCommonServices.TargetOf(SvnCommonServices.PathOf(e.Path))).Distinct().ToList();
                 if (paths.Count == 0)
                     continue;
-                var args = new List<string> { "commit", "--depth", "empty", "-m", stMessage ?? "" };
+                var args = new List<string> { "commit", "--depth", "empty", "--force-log", "-m", stMessage ?? "" };
                 if (bKeepLocks)
                     args.Add("--no-unlock");
                 if (bKeepChangelists)
@@ -101,12 +101,12 @@ namespace PELTELOR.ElreVia.Host.Svn
             }
         }
 
-        /// <summary>Removes the working copy's admin folder (.svn at its root); the project stays open, unversioned.</summary>
+        /// <summary>Removes the project folder's own admin folder (.svn, when it is a working copy root); the project stays open, unversioned.</summary>
         public void DisconnectProject(int nProjectHandle, ISvnReporter reporter)
         {
-            var stRoot = SvnCommonServices.WcRootOf(_svn.Projects.Get(nProjectHandle));
-            if (stRoot != null)
-                Directory.Delete(Path.Combine(stRoot, ".svn"), true);
+            var stAdmin = Path.Combine(_svn.Projects.Get(nProjectHandle).Path, ".svn");
+            if (Directory.Exists(stAdmin))
+                Directory.Delete(stAdmin, true);
         }
 
         /// <summary>`svn info --xml` of the object (with <c>-r</c> when a revision is given).</summary>
@@ -136,7 +136,7 @@ namespace PELTELOR.ElreVia.Host.Svn
         /// <summary>The working copy root folder of the project, or null when it is not a working copy.</summary>
         public string GetWcRootDir(int nProjectHandle)
         {
-            return SvnCommonServices.WcRootOf(_svn.Projects.Get(nProjectHandle));
+            return _svn.Common.WcRootOf(_svn.Projects.Get(nProjectHandle));
         }
 
         public bool IsVersioned(ISvnObjectId objectId)
@@ -159,14 +159,18 @@ namespace PELTELOR.ElreVia.Host.Svn
             foreach (var entry in SvnXml.ReadStatus(_svn.Client.RunXml(project.Path, args.ToArray())))
             {
                 var stPath = SvnCommonServices.PathOf(entry.Path);
-                result.Add(new SvnStatusInfo(_svn.Common.InfoOf(project, stPath), project.FullPathOf(stPath), entry));
+                // An object that only the repository holds (an incoming add) has no node.
+                var info = entry.Item == "none" ? new SvnObjectInfo(new SvnObjectId(project.Handle, project.GuidOf(stPath)), stPath, null) : _svn.Common.InfoOf(project, stPath);
+                result.Add(new SvnStatusInfo(info, project.FullPathOf(stPath), entry));
             }
             return result;
         }
 
+        /// <summary>IncludeAll: the entries with a local change only (not every versioned one, as bGetAll gives); IncludeUpdates: `svn status -u`.</summary>
         public IList<ISvnStatusInfo> GetStatus(ISvnObjectId objectId, SvnGetStatusFlags flags, SvnDepth depth, ICollection<string> changelists, ISvnReporter reporter)
         {
-            return GetStatus(objectId, (flags & SvnGetStatusFlags.IncludeAll) != 0, depth, (flags & SvnGetStatusFlags.IncludeUpdates) != 0, changelists, reporter);
+            var result = GetStatus(objectId, false, depth, (flags & SvnGetStatusFlags.IncludeUpdates) != 0, changelists, reporter);
+            return (flags & SvnGetStatusFlags.IncludeAll) == 0 ? result : result.Where(s => s.RemoteUpdated || SvnStatusCache.IsLocalChange(((SvnStatusInfo)s).Entry)).ToList();
         }
 
         /// <summary>svn's name of a depth.</summary>

@@ -20,7 +20,7 @@ namespace PELTELOR.ElreVia.Host.Svn
             var project = _svn.Common.ProjectOf(objectId);
             var stPath = _svn.Common.RelativePathOf(objectId);
             string stOutput, stError;
-            if (SvnCommonServices.WcRootOf(project) == null
+            if (_svn.Common.WcRootOf(project) == null
                 || !_svn.Client.TryRun(project.Path, out stOutput, out stError, "status", "--xml", "-v", SvnCommonServices.TargetOf(stPath)))
                 return new SvnCachedStatus(SvnStatus.Unversioned, SvnStatus.Unversioned, SvnStatusFlags.None);
             var entries = SvnXml.ReadStatus(XDocument.Parse(stOutput));
@@ -31,9 +31,9 @@ namespace PELTELOR.ElreVia.Host.Svn
             var flags = SvnStatusFlags.None;
             if (own.LockOwner != null)
                 flags |= SvnStatusFlags.Locked;
-            if (own.Changelist == "ignore-on-commit" || SvnProjectServices.IsIgnoredFolder(project, stPath))
+            if (own.Changelist == "ignore-on-commit" || _svn.Project.IsIgnoredFolder(project, stPath))
                 flags |= SvnStatusFlags.IgnoreOnCommit;
-            if (own.InExternal || stPath.Length > 0 && own.Revision >= 0 && _svn.Client.Run(project.Path, "info", "--show-item", "wc-root", stPath).Trim() != SvnCommonServices.WcRootOf(project))
+            if (own.InExternal || stPath.Length > 0 && own.Revision >= 0 && _svn.Client.Run(project.Path, "info", "--show-item", "wc-root", stPath).Trim() != _svn.Common.WcRootOf(project))
                 flags |= SvnStatusFlags.IsExternal;
             if (own.Item == "replaced")
                 flags |= SvnStatusFlags.IsReplaced;
