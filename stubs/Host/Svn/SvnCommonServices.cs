@@ -64,7 +64,7 @@ namespace PELTELOR.ElreVia.Host.Svn
             foreach (var stChild in project.Children(stParent, false))
                 result[stChild] = InfoOf(project, stChild, new HostNode(project, stChild));
             string stOutput, stError;
-            if (WcRootOf(project) != null && _svn.Client.TryRun(project.Path, out stOutput, out stError, "info", "--xml", "--depth", "immediates", TargetOf(stParent)))
+            if (_svn.Client.TryRun(project.Path, out stOutput, out stError, "info", "--xml", "--depth", "immediates", TargetOf(stParent)))
             {
                 foreach (var info in SvnXml.ReadInfo(System.Xml.Linq.XDocument.Parse(stOutput)))
                 {

@@ -103,9 +103,8 @@ namespace PELTELOR.ElreVia.Host.Svn
         public void RevalidateLocks(int nProjectHandle, ISvnReporter reporter)
         {
             var stPath = _svn.Projects.Get(nProjectHandle).Path;
-            var lost = _svn.Client.RunXml(stPath, "status", "-u", ".").Descendants("entry")
-                .Where(e => e.Element("wc-status")?.Element("lock") != null && (string)e.Element("wc-status").Element("lock").Element("token") != (string)e.Element("repos-status")?.Element("lock")?.Element("token"))
-                .Select(e => (string)e.Attribute("path")).ToList();
+            var lost = SvnXml.ReadStatus(_svn.Client.RunXml(stPath, "status", "-u", "."))
+                .Where(e => e.LockToken != null && e.LockToken != e.RemoteLockToken).Select(e => e.Path).ToList();
             if (lost.Count > 0)
                 SvnReporter.Report(reporter, _svn.Client.Run(stPath, new[] { "update", "--depth", "empty", "-r", "BASE" }.Concat(lost).ToArray()));
         }
@@ -194,8 +193,14 @@ namespace PELTELOR.ElreVia.Host.Svn
         /// <summary>Whether a folder sits in the stand-in's own ignore-on-commit list (a file in the working copy's admin folder).</summary>
         internal bool IsIgnoredFolder(HostProject project, string stRelativePath)
         {
+            return IgnoredFoldersOf(project).Contains(project.FullPathOf(stRelativePath));
+        }
+
+        /// <summary>The full paths of the folders in the stand-in's own ignore-on-commit list.</summary>
+        private HashSet<string> IgnoredFoldersOf(HostProject project)
+        {
             var stFile = IgnoredFoldersFileOf(project);
-            return stFile != null && File.Exists(stFile) && File.ReadAllLines(stFile).Contains(project.FullPathOf(stRelativePath));
+            return new HashSet<string>(stFile != null && File.Exists(stFile) ? File.ReadAllLines(stFile) : new string[0]);
         }
 
         private string IgnoredFoldersFileOf(HostProject project)

@@ -64,8 +64,9 @@ namespace PELTELOR.ElreVia.Host.Svn
             {
                 var status = new List<string> { "status", "--ignore-externals", "--depth", DepthOf(depth) };
                 status.AddRange(TargetsOf(group));
+                var ignoredFolders = IgnoredFoldersOf(group.Key);
                 var paths = SvnXml.ReadStatus(_svn.Client.RunXml(group.Key.Path, status.ToArray()))
-                    .Where(e => SvnStatusCache.IsLocalChange(e) && e.Changelist != IgnoreOnCommit && !IsIgnoredFolder(group.Key, SvnCommonServices.PathOf(e.Path)))
+                    .Where(e => SvnStatusCache.IsLocalChange(e) && e.Changelist != IgnoreOnCommit && !ignoredFolders.Contains(group.Key.FullPathOf(SvnCommonServices.PathOf(e.Path))))
                     .Select(e => SvnCommonServices.TargetOf(SvnCommonServices.PathOf(e.Path))).Distinct().ToList();
                 if (paths.Count == 0)
                     continue;

@@ -20,7 +20,8 @@ namespace PELTELOR.ElreVia.Host.Svn
             var project = _svn.Common.ProjectOf(objectId);
             var stPath = _svn.Common.RelativePathOf(objectId);
             string stOutput, stError;
-            if (_svn.Common.WcRootOf(project) == null
+            var stRoot = _svn.Common.WcRootOf(project);
+            if (stRoot == null
                 || !_svn.Client.TryRun(project.Path, out stOutput, out stError, "status", "--xml", "-v", SvnCommonServices.TargetOf(stPath)))
                 return new SvnCachedStatus(SvnStatus.Unversioned, SvnStatus.Unversioned, SvnStatusFlags.None);
             var entries = SvnXml.ReadStatus(XDocument.Parse(stOutput));
@@ -33,7 +34,7 @@ namespace PELTELOR.ElreVia.Host.Svn
                 flags |= SvnStatusFlags.Locked;
             if (own.Changelist == "ignore-on-commit" || _svn.Project.IsIgnoredFolder(project, stPath))
                 flags |= SvnStatusFlags.IgnoreOnCommit;
-            if (own.InExternal || stPath.Length > 0 && own.Revision >= 0 && _svn.Client.Run(project.Path, "info", "--show-item", "wc-root", stPath).Trim() != _svn.Common.WcRootOf(project))
+            if (own.InExternal || stPath.Length > 0 && own.Revision >= 0 && _svn.Client.Run(project.Path, "info", "--show-item", "wc-root", stPath).Trim() != stRoot)
                 flags |= SvnStatusFlags.IsExternal;
             if (own.Item == "replaced")
                 flags |= SvnStatusFlags.IsReplaced;

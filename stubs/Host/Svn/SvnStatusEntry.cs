@@ -28,6 +28,8 @@ namespace PELTELOR.ElreVia.Host.Svn
         /// <summary>Owner of the lock held in this working copy, or null.</summary>
         internal string LockOwner;
 
+        internal string LockToken;
+
         internal string MovedFrom;
 
         internal string MovedTo;
@@ -41,6 +43,8 @@ namespace PELTELOR.ElreVia.Host.Svn
 
         /// <summary>Owner of the lock in the repository (with -u), or null.</summary>
         internal string RemoteLockOwner;
+
+        internal string RemoteLockToken;
 
         /// <summary>The entry lies inside an external (its target is below an external definition).</summary>
         internal bool InExternal;

@@ -31,12 +31,14 @@ namespace PELTELOR.ElreVia.Host.Svn
                     TreeConflicted = (string)wc?.Attribute("tree-conflicted") == "true",
                     WcLocked = (string)wc?.Attribute("wc-locked") == "true",
                     LockOwner = (string)wc?.Element("lock")?.Element("owner"),
+                    LockToken = (string)wc?.Element("lock")?.Element("token"),
                     MovedFrom = (string)wc?.Attribute("moved-from"),
                     MovedTo = (string)wc?.Attribute("moved-to"),
                     Changelist = entry.Parent.Name == "changelist" ? (string)entry.Parent.Attribute("name") : null,
                     RemoteItem = (string)repos?.Attribute("item"),
                     RemoteProps = (string)repos?.Attribute("props"),
                     RemoteLockOwner = (string)repos?.Element("lock")?.Element("owner"),
+                    RemoteLockToken = (string)repos?.Element("lock")?.Element("token"),
                 };
                 if (item.Item == "external")
                     externals.Add(item.Path);
