@@ -561,13 +561,13 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
                 return asSlice;
             }
 
-            if (revisions is IEnumerable)
+            if (revisions is IEnumerable && !(revisions is String))
             {
                 try
                 {
-                    // A sequence counts as a range only with exactly two convertible items, e.g.
-                    // (3, 7) becomes 3..7; one or three items, or any conversion error, fall
-                    // through to the single-value path.
+                    // A sequence other than a string counts as a range only with exactly two
+                    // convertible items, e.g. (3, 7) becomes 3..7; one or three items, or any
+                    // conversion error, fall through to the single-value path.
                     IEnumerator iter = (revisions as IEnumerable).GetEnumerator();
                     if (iter.MoveNext())
                     {

@@ -243,9 +243,9 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
             // A non-Uri argument must be a string; any other type throws InvalidCastException.
             var uri = remoteUri as Uri ?? new Uri((string)remoteUri);
             IList<ISvnLogInfo> infos;
-            // Strings also implement IEnumerable, so a string argument takes the multi-range path
-            // and needs the version 3 remote services.
-            if (revisions is System.Collections.IEnumerable)
+            // A sequence other than a string takes the multi-range path and needs the version 3
+            // remote services; a string is one revision.
+            if (revisions is System.Collections.IEnumerable && !(revisions is string))
             {
                 var ranges = Common.ParseRevisionRanges(revisions as System.Collections.IEnumerable);
                 var remote = Common.SvnIntegration.RemoteServices as ISvnRemoteServices3;

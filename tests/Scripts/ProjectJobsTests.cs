@@ -81,13 +81,14 @@ namespace PELTELOR.ElreVia.Tests.Scripts
                 U = "{{s_repository.Value}}"
                 for revisions in [None, 3, (2, 3), slice(2, None), [3, (2, 4)]]:
                     print([e.revision for e in svn.get_log(U + "/trunk/proj", revisions)])
+                print([e.revision for e in svn.get_log(U, "-1")])
                 e = svn.get_log(U + "/branches/b", 4, 0, True, True)[0]
                 print(e.revision, e.author != None, e.message, e.time.Kind, str(e.url) == U + "/branches/b", sorted(e.properties.keys()))
                 for c in e.changes:
                     print(c.path, str(c.url) == U + c.path, c.action, c.copy_from_path, c.copy_from_revision)
                 """);
 
-            Assert.Equal("[3, 2]\n[3]\n[2, 3]\n[2, 3]\n[3, 2, 3]\n"
+            Assert.Equal("[3, 2]\n[3]\n[2, 3]\n[2, 3]\n[3, 2, 3]\n[4]\n"
                 + "4 True branch Utc True ['svn:author', 'svn:date', 'svn:log']\n"
                 + "/branches/b True Add /trunk/proj 3\n", output);
             Assert.Equal(0, exit);

@@ -64,7 +64,7 @@ namespace PELTELOR.ElreVia.Tests.Scripts
 
             var (exit, output) = ScriptHost.Run(Imports + $$"""
                 B = "{{url}}/branches/b"
-                for flags, ranges in [(SvnMergeFlags.DryRun, None), (SvnMergeFlags.Default, 4), (SvnMergeFlags.Default, (4, 5)), (SvnMergeFlags.RecordOnly, slice(3, None)),
+                for flags, ranges in [(SvnMergeFlags.DryRun, None), (SvnMergeFlags.Default, 4), (SvnMergeFlags.Default, "4"), (SvnMergeFlags.Default, (4, 5)), (SvnMergeFlags.RecordOnly, slice(3, None)),
                         (SvnMergeFlags.IgnoreAncestry, [(4, 5)]), (SvnMergeFlags.Force | SvnMergeFlags.AllowMixedRevisions, None)]:
                     p.svn.merge(System.Uri(B) if ranges is None else B, flags, ranges)
                     print(flags, "|", str(p.svn.check_objects_preventing_safe_merge()).replace("\n", "; "))
@@ -72,6 +72,7 @@ namespace PELTELOR.ElreVia.Tests.Scripts
                 """, dir);
 
             Assert.Equal("DryRun | None\n"
+                + "Default | .: properties modified; a.txt: modified\n"
                 + "Default | .: properties modified; a.txt: modified\n"
                 + "Default | .: properties modified; a.txt: modified; sub/b.txt: modified\n"
                 + "RecordOnly | .: properties modified\n"

@@ -190,13 +190,13 @@ namespace PELTELOR
 
 				/// <summary>
 				/// revison_ranges may be null, a sequence of ranges or one range. A string is
-				/// IEnumerable, so it takes the sequence branch rather than the single-range
+				/// one range, so it takes the single-range branch rather than the sequence
 				/// branch.
 				/// </summary>
 				public void merge(Uri url, SvnMergeFlags flags, object revison_ranges)
 				{
 					IEnumerable<ISvnRevisionRange> revisionRanges = null;
-					if(revison_ranges is IEnumerable)
+					if(revison_ranges is IEnumerable && !(revison_ranges is string))
 					{
 						revisionRanges = Common.ParseRevisionRanges((IEnumerable)revison_ranges);
 					}
