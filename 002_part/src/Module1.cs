@@ -136,10 +136,7 @@ internal static unsafe partial class Module1
     internal static extern sbyte* svn_dirent_canonicalize(sbyte* p0, apr_pool_t* p1);
 
     /// <summary>
-    /// As with every declaration here that sets SetLastError, the runtime saves the thread's last
-    /// error right after the call. Read it with Marshal.GetLastWin32Error, because the runtime may
-    /// overwrite what GetLastError returns. The result points into the first string, or is null
-    /// when there is no match.
+    /// The result points into the first string, or is null when there is no match.
     /// </summary>
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
@@ -420,8 +417,7 @@ internal static unsafe partial class Module1
     internal static extern bool NativeCheck();
 
     /// <summary>
-    /// StdCall matches the Win32 API, while the C runtime functions here use Cdecl; on x86 a
-    /// mismatch corrupts the stack. Failure returns null.
+    /// Failure returns null.
     /// </summary>
     [MethodImpl(MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity]
