@@ -28,8 +28,8 @@ namespace PELTELOR.ElreVia.SubversionIntegration
 		{
 			get { return _reaction; }
 			set {
-				foreach (var impl in AllowedReactions)
-					if (impl.Key == value) {
+				foreach (var allowedReaction in AllowedReactions)
+					if (allowedReaction.Key == value) {
 						_reaction = value;
 						Handled = true;
 						return;
