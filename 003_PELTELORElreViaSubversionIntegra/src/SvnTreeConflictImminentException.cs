@@ -38,13 +38,13 @@ namespace PELTELOR.ElreVia.SubversionIntegration
 			get {
 				var baseMessage = base.Message;
 				var builder = new StringBuilder();
-				var limit = 0;
+				var nListed = 0;
 				// Example: with 15 paths, the first 11 are listed, each on its own line with a
 				// leading space, followed by "...".
 				foreach (string path in _conflictCandidatePaths)
 				{
 					builder.AppendLine(" " + path);
-					if (++limit > 10)
+					if (++nListed > 10)
 					{
 						builder.AppendLine("...");
 						break;
