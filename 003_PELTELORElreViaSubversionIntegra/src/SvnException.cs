@@ -9,8 +9,8 @@ namespace PELTELOR.ElreVia.SubversionIntegration
 	public class SvnException : Exception
 	{
 		/// <summary>
-		/// Error code from the Subversion client. Constructors taking an inner exception inherit it
-		/// from an inner SvnException, and use 0 otherwise.
+		/// Error code from the Subversion client. Constructors taking an inner exception but no code
+		/// inherit it from an inner SvnException, and use 0 otherwise.
 		/// </summary>
 		private readonly int _nErrorCode;
 		

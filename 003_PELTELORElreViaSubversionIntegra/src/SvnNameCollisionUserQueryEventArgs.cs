@@ -11,9 +11,6 @@ namespace PELTELOR.ElreVia.SubversionIntegration
 	[Core.Components.ReleasedClass]
 	public class SvnNameCollisionUserQueryEventArgs : HandledEventArgs
 	{
-		/// <summary>
-		/// Reaction is not validated and keeps the enum's default value until a subscriber sets it.
-		/// </summary>
 		private readonly IList<ISvnNameCollisionData> _collisions;
 		
 		/// <summary>
@@ -39,7 +36,8 @@ namespace PELTELOR.ElreVia.SubversionIntegration
 		}
 		
 		/// <summary>
-		/// Action to be taken by the plugin <see cref="SvnPlugin"/>
+		/// Action to be taken by the plugin <see cref="SvnPlugin"/>.
+		/// Not validated; keeps the enum's default value until a subscriber sets it.
 		/// </summary>
 		public SvnNameCollisionReaction Reaction
 		{ get; set; }
