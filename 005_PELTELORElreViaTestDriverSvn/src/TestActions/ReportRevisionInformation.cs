@@ -8,7 +8,6 @@ using PELTELOR.ElreVia.TestManager;
 using PELTELOR.ElreVia.TestManager.Editor;
 using PELTELOR.ElreVia.TestManager.Execution;
 using PELTELOR.ElreVia.TestManager.Storage;
-using __CrossDomain = PELTELOR.ElreVia.TestManager.Execution;
 
 
 namespace PELTELOR.ElreVia.TestDriverSvn.TestActions
@@ -33,7 +32,7 @@ namespace PELTELOR.ElreVia.TestDriverSvn.TestActions
         /// </summary>
         /// <since>2.0.0.0</since>
         internal override void Execute(ITestAction action, ITestCaseInputArguments inputArgs, 
-            __CrossDomain.ITestCaseOutputArguments outputArgs, IExecutionContext context)
+            ITestCaseOutputArguments outputArgs, IExecutionContext context)
         {
             Boolean addToHeader = Common.TestConfigurationHelper.GetBoolParameterValue(action, ADD_INFO_TO_HEADER);
             String urlVariableName = Common.TestConfigurationHelper.GetOptionalStringParameterValue(action, ADD_INFO_URL_TO_VARIABLE);

@@ -7,7 +7,6 @@ using PELTELOR.ElreVia.TestManager;
 using PELTELOR.ElreVia.TestManager.Editor;
 using PELTELOR.ElreVia.TestManager.Execution;
 using PELTELOR.ElreVia.TestManager.Storage;
-using __CrossDomain = PELTELOR.ElreVia.TestManager.Execution;
 
 namespace PELTELOR.ElreVia.TestDriverSvn.TestActions
 {
@@ -24,7 +23,7 @@ namespace PELTELOR.ElreVia.TestDriverSvn.TestActions
 
         #endregion // Constants
 
-        internal override void Execute(ITestAction action, ITestCaseInputArguments inputArgs, __CrossDomain.ITestCaseOutputArguments outputArgs, IExecutionContext context)
+        internal override void Execute(ITestAction action, ITestCaseInputArguments inputArgs, ITestCaseOutputArguments outputArgs, IExecutionContext context)
         {
             String repositoryUrlString = Common.TestConfigurationHelper.GetStringParameterValue(action, REPOSITORY_URL, true, inputArgs);
             Uri repositoryUrl = new Uri(repositoryUrlString);

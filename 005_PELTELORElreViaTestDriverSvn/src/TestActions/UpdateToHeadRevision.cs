@@ -1,7 +1,6 @@
 using PELTELOR.ElreVia.SubversionIntegration;
 using PELTELOR.ElreVia.TestManager.Execution;
 using PELTELOR.ElreVia.TestManager.Storage;
-using __CrossDomain = PELTELOR.ElreVia.TestManager.Execution;
 
 namespace PELTELOR.ElreVia.TestDriverSvn.TestActions
 {
@@ -16,7 +15,7 @@ namespace PELTELOR.ElreVia.TestDriverSvn.TestActions
         /// </summary>
         /// <since>2.0.0.0</since>
         internal override void Execute(ITestAction action, ITestCaseInputArguments inputArgs, 
-            __CrossDomain.ITestCaseOutputArguments outputArgs, IExecutionContext context)
+            ITestCaseOutputArguments outputArgs, IExecutionContext context)
         {
             Common.ProjectServices.Update(new[] { Common.PrimaryProjectId }, Common.HeadRevision, SvnDepth.Infinity, false, Common.Reporter);
         }
