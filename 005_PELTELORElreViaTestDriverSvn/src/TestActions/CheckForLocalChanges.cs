@@ -124,29 +124,29 @@ namespace PELTELOR.ElreVia.TestDriverSvn.TestActions
                 modificationCount = 0;
 
             // flags, report all failed state
-            StringBuilder sb2 = new StringBuilder();
+            StringBuilder failures = new StringBuilder();
             // Failures are accumulated rather than thrown one by one, so a single run reports
             // every violated check.
             if (summary.Modified && checkNoModifications) 
             {
-                sb2.AppendFormat(Resources.CheckFailedX0Modifications, modificationCount);
-                sb2.AppendLine();
+                failures.AppendFormat(Resources.CheckFailedX0Modifications, modificationCount);
+                failures.AppendLine();
             }
             // Differing min and max revisions mean the working copy holds mixed revisions.
             if (summary.MaxVersion != summary.MinVersion && checkSingleRevision)
             {
-                sb2.AppendFormat(Resources.CheckFailedRevisionsMinX0MaxX1, summary.MinVersion, summary.MaxVersion);
-                sb2.AppendLine();
+                failures.AppendFormat(Resources.CheckFailedRevisionsMinX0MaxX1, summary.MinVersion, summary.MaxVersion);
+                failures.AppendLine();
             }
             if (summary.IncompleteWorkingCopy && checkCleanState)
-                sb2.AppendLine(Resources.CheckFailedIncomplete);
+                failures.AppendLine(Resources.CheckFailedIncomplete);
             // Switched subtrees count as an unclean state, under the same flag as an incomplete
             // working copy.
             if (summary.Switched && checkCleanState)
-                sb2.AppendLine(Resources.CheckFailedSwitchedSubtrees);
-            if (sb2.Length > 0)
+                failures.AppendLine(Resources.CheckFailedSwitchedSubtrees);
+            if (failures.Length > 0)
             {
-                throw new TestFailedException(sb2.ToString());
+                throw new TestFailedException(failures.ToString());
             }
         }
 

@@ -113,12 +113,12 @@ namespace PELTELOR.ElreVia.TestDriverSvn.TestActions
             if (message != null)
                 result.Add(message);
             // avoid error messages when being stored to files
-            bool hasParameter;
-            string paramName;
+            bool hasExpression;
+            string expressionMessage;
             // A value containing a test-manager expression is only known at run time. Parsing it
             // as a Uri now would report a false error.
-            Common.CheckForTestManagerExpression(text, out hasParameter, out paramName);
-            if (!hasParameter)
+            Common.CheckForTestManagerExpression(text, out hasExpression, out expressionMessage);
+            if (!hasExpression)
             {
                 try
                 {

@@ -43,8 +43,8 @@ namespace PELTELOR.ElreVia.TestDriverSvn.TestActions
 
             IReportHelper helper = context.ReportHelper;
             // The url is not part of the versionSummary but we can get it from the working copy info
-            var versions = Common.ProjectServices.GetInfo(Common.PrimaryProjectId, Common.CommonServices.CreateRevision(SvnRevisionType.Head), SvnDepth.Empty, null, null);
-            Uri url = versions.First().Url;
+            var infos = Common.ProjectServices.GetInfo(Common.PrimaryProjectId, Common.CommonServices.CreateRevision(SvnRevisionType.Head), SvnDepth.Empty, null, null);
+            Uri url = infos.First().Url;
 
             String resultInfo = String.Format(Resources.VersionInfoSummaryPattern, url, Environment.NewLine, versionSummary.VersionSummary);
 
