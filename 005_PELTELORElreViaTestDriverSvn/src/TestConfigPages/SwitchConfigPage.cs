@@ -52,8 +52,7 @@ namespace PELTELOR.ElreVia.TestDriverSvn.TestConfigPages
             // place.
             try
             {
-                var url = this.DataAccess.ReadString("RepositoryUrl",string.Empty);
-                this._repositoryUrlControl.RawUrlText = url;
+                this._repositoryUrlControl.RawUrlText = this.DataAccess.ReadString("RepositoryUrl",string.Empty);
             }
             catch
             {
@@ -66,8 +65,7 @@ namespace PELTELOR.ElreVia.TestDriverSvn.TestConfigPages
                 // unchanged.
                 if (!string.IsNullOrWhiteSpace(revision))
                 {
-                    var rev = Common.Common.CommandHelper.RevisionFromCommandParameterRepresentation(revision);
-                    this._repositoryUrlControl.Revision = rev;
+                    this._repositoryUrlControl.Revision = Common.Common.CommandHelper.RevisionFromCommandParameterRepresentation(revision);
                 }
             }
             catch
