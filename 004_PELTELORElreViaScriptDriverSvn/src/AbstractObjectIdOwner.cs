@@ -153,9 +153,9 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
 		{
 			if (bRecursive)
 			{
-				List<ISvnObjectInfo> param = new List<ISvnObjectInfo>();
-				AddChildren(parentId, param);
-				return param;
+				List<ISvnObjectInfo> descendants = new List<ISvnObjectInfo>();
+				AddChildren(parentId, descendants);
+				return descendants;
 			}
 
 			// Reuses the returned list when it already is a List to avoid a copy, so callers may

@@ -321,14 +321,14 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
             }
             else if (candidate is IExtendedObject<IDeletedScriptObject>)
             {
-                IExtendedObject<IDeletedScriptObject> extness =
+                IExtendedObject<IDeletedScriptObject> extendedDeleted =
                     (IExtendedObject<IDeletedScriptObject>)candidate;
 
-                DeletedScriptObject deletedness = extness.BaseObject as DeletedScriptObject;
+                DeletedScriptObject deletedObject = extendedDeleted.BaseObject as DeletedScriptObject;
 
-                if (deletedness != null)
+                if (deletedObject != null)
                 {
-                    DeletedVersionedObject svn = deletedness.svn as DeletedVersionedObject;
+                    DeletedVersionedObject svn = deletedObject.svn as DeletedVersionedObject;
 
                     if (svn != null)
                     {
@@ -394,9 +394,9 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
             int hProject = scriptProject.handle;
             ISvnObjectId thisObjectId = CommonServices.CreateObjectId(hProject, Guid.Empty);
 
-            // Despite the variable name, the status is gathered with infinite depth, so the result
-            // covers the whole tree under the project.
-            IList<ISvnStatusInfo> shallowStatusOfChildren =
+            // The status is gathered with infinite depth, so the result covers the whole tree under
+            // the project.
+            IList<ISvnStatusInfo> statusInfos =
                 ProjectServices.GetStatus(
                         thisObjectId,
                         true,
@@ -408,7 +408,7 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
             // The projection is deferred: the status list is already fetched, but each ObjectId is
             // read only when the caller enumerates.
             IEnumerable<ISvnObjectId> selectedObjects =
-                shallowStatusOfChildren.Select<ISvnStatusInfo, ISvnObjectId>(s => s.ObjectInfo.ObjectId);
+                statusInfos.Select<ISvnStatusInfo, ISvnObjectId>(s => s.ObjectInfo.ObjectId);
 
             return selectedObjects;
         }

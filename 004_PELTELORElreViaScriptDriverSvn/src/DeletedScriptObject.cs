@@ -21,31 +21,31 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
         /// <summary>
         ///     Initializes a new instance of the <see cref="DeletedScriptObject"/> class. 
         /// </summary>
-        /// <param name="_deletedNode">
+        /// <param name="deletedNode">
         ///     The deleted node in the Subversion PS tree.
         /// </param>
         /// <param name="project">
         ///     The project.
         /// </param>
-        internal DeletedScriptObject(ISvnDeletedPSNode _deletedNode, IScriptProject project)
-            : this(_deletedNode, project.Extender)
+        internal DeletedScriptObject(ISvnDeletedPSNode deletedNode, IScriptProject project)
+            : this(deletedNode, project.Extender)
         {
         }
 
         /// <summary>
         ///     Initializes a new instance of the <see cref="DeletedScriptObject"/> class. 
         /// </summary>
-        /// <param name="_deletedNode">
+        /// <param name="deletedNode">
         ///     The deleted node in the Subversion PS tree.
         /// </param>
         /// <param name="project">
         ///     The project extender.
         /// </param>
-        internal DeletedScriptObject(ISvnDeletedPSNode _deletedNode, IExtendedObject<IScriptProject> project)
+        internal DeletedScriptObject(ISvnDeletedPSNode deletedNode, IExtendedObject<IScriptProject> project)
         {
             // DeletedNode must be set before the extender and svn object are built, because
             // DeletedVersionedObject reads it from this instance during construction.
-            DeletedNode = _deletedNode;
+            DeletedNode = deletedNode;
             _project = project;
             // The extender wraps this instance for the script engine; Common.CreateObject returns
             // this extender rather than the raw object.

@@ -548,9 +548,9 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
   internal sealed class ExistingVersionedObject : VersionedObject, IExistingVersionedObject2
   {
     /////////////////////////////////////////////////////////////////////////////
-    public ExistingVersionedObject(ScriptEngine.BasicFunctionality.IScriptObject _scriptObject,
+    public ExistingVersionedObject(ScriptEngine.BasicFunctionality.IScriptObject scriptObject,
                                    SubversionIntegration.ISvnObjectId id)
-      : base(_scriptObject, id)
+      : base(scriptObject, id)
     {
     }
 

@@ -14,9 +14,9 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
 		readonly Uri _url;
 		readonly ISvnRevision _svnRevision;
 
-		public SingleUrlAndRevisionData(ISvnObjectId ObjectId, Uri url, ISvnRevision svnRevision)
+		public SingleUrlAndRevisionData(ISvnObjectId objectId, Uri url, ISvnRevision svnRevision)
 		{
-			_objectId = ObjectId;
+			_objectId = objectId;
 			_url = url;
 			_svnRevision = svnRevision;
 		}

@@ -128,13 +128,13 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
 		{
 			get {
 				IRcsVirtualProjectNode rcsVirtNode = Common.ProjectServices.GetRcsVirtualNode(ObjectId);
-				IList<IRcsVirtualProjectNode> copis = rcsVirtNode.CopiedTo;
-				if (copis == null || copis.Count == 0)
+				IList<IRcsVirtualProjectNode> copies = rcsVirtNode.CopiedTo;
+				if (copies == null || copies.Count == 0)
 					return Common.ScriptEngine.CreatePythonTuple();
 
 				// Entries that resolve to null, such as copied property nodes, are dropped by
 				// OfType.
-				return Common.ScriptEngine.CreatePythonTuple(copis.Select(GetObjectFor).OfType<object>());
+				return Common.ScriptEngine.CreatePythonTuple(copies.Select(GetObjectFor).OfType<object>());
 			}
 		}
 
