@@ -407,10 +407,7 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
 
             // The projection is deferred: the status list is already fetched, but each ObjectId is
             // read only when the caller enumerates.
-            IEnumerable<ISvnObjectId> selectedObjects =
-                statusInfos.Select<ISvnStatusInfo, ISvnObjectId>(s => s.ObjectInfo.ObjectId);
-
-            return selectedObjects;
+            return statusInfos.Select<ISvnStatusInfo, ISvnObjectId>(s => s.ObjectInfo.ObjectId);
         }
 
         /// <summary>
@@ -452,7 +449,7 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
         /// One shared empty Python tuple is returned for null or empty input instead of allocating
         /// a new one each time.
         /// </summary>
-        private static IList<Object> S_EMPTY = (IList<Object>) ScriptEngine.CreatePythonTuple(new Object[0]);
+        private static IList<Object> S_EMPTY = ScriptEngine.CreatePythonTuple(new Object[0]);
 
         /// <summary>
         ///     Maps several object ID's to script object.

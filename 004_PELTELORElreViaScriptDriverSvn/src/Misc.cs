@@ -641,10 +641,7 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
     {
       get
       {
-        // The cast requires the project services to implement ISvnProjectServices11, otherwise
-        // reading the property throws InvalidCastException.
-        SubversionIntegration.ISvnProjectServices11 services = (SubversionIntegration.ISvnProjectServices11)Common.ProjectServices;
-        RevisionControlHooks.IRcsVirtualProjectNode node = services.GetRcsVirtualNode(ObjectId);
+        RevisionControlHooks.IRcsVirtualProjectNode node = Common.ProjectServices.GetRcsVirtualNode(ObjectId);
 
         // GetObjectFor turns the copy source into a script object; what it returns when the node
         // has no copy source depends on GetObjectFor.
@@ -657,8 +654,7 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
     {
       get
       {
-        SubversionIntegration.ISvnProjectServices11 services = (SubversionIntegration.ISvnProjectServices11)Common.ProjectServices;
-        RevisionControlHooks.IRcsVirtualProjectNode node = services.GetRcsVirtualNode(ObjectId);
+        RevisionControlHooks.IRcsVirtualProjectNode node = Common.ProjectServices.GetRcsVirtualNode(ObjectId);
 
         // Same lookup as copied_from, but it follows the move source instead.
         return GetObjectFor(node.MovedFrom);

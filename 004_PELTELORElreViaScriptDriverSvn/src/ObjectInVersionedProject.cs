@@ -119,11 +119,11 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
         /// </summary>
         /// <param name="obj">The object.</param>
         internal ObjectInVersionedProject(DeletedScriptObject obj)
-            : base(Common.CommonServices.CreateObjectId(obj.DeletedNode as IPSNode), obj.project)
+            : base(Common.CommonServices.CreateObjectId(obj.DeletedNode), obj.project)
         {
             // Deleted objects bypass GetNode because their node is not in the live project
             // structure.
-            _node = obj.DeletedNode as IPSNode;
+            _node = obj.DeletedNode;
         }
 
         #region Private Functionality

@@ -183,7 +183,7 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
 
 		public void @lock(string message, bool stealLock, bool recursive)
 		{
-			((ISvnProjectServices8)Common.ProjectServices).Lock(
+			Common.ProjectServices.Lock(
 				ConsolidatedObjectIds(SvnSelectionVerificationAction.LockOnServer), message, 
 				stealLock, recursive, Common.Reporter);
 		}
@@ -191,7 +191,7 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
 		// unlocks the object on the server, contacting the server is required
 		public void unlock(bool recursive)
 		{
-			((ISvnProjectServices8)Common.ProjectServices).Unlock(
+			Common.ProjectServices.Unlock(
 				ConsolidatedObjectIds(SvnSelectionVerificationAction.UnlockOnServer), recursive, Common.Reporter);
 		}
 		#endregion

@@ -46,7 +46,7 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
 			// the validated set, not the raw selection.
 			objectIds = Svn.CurrentContext.ValidateObjects(
 				SvnSelectionVerificationAction.MustContain, objectIds);
-			((ISvnProjectServices)Common.ProjectServices).Commit(objectIds, message, bKeepLocks, bKeepChangelists,
+			Common.ProjectServices.Commit(objectIds, message, bKeepLocks, bKeepChangelists,
 				null, Common.Reporter);
 		}
 
@@ -57,7 +57,7 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
 
 		public void mark_as_resolved()
 		{
-			((ISvnProjectServices)Common.ProjectServices).Resolved(Svn.CurrentContext.ValidateObjects(SvnSelectionVerificationAction.MustBeConflicted, ObjectIdAsArray), Common.Reporter);
+			Common.ProjectServices.Resolved(Svn.CurrentContext.ValidateObjects(SvnSelectionVerificationAction.MustBeConflicted, ObjectIdAsArray), Common.Reporter);
 		}
 
 		public void revert(bool bRecursive)
@@ -89,7 +89,7 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
 			// Only ids that pass the MustBeChanged check are handed to Revert.
 			objectIds = Svn.CurrentContext.ValidateObjects(
 				SvnSelectionVerificationAction.MustBeChanged, objectIds);
-			((ISvnProjectServices)Common.ProjectServices).Revert(objectIds, Common.Reporter);
+			Common.ProjectServices.Revert(objectIds, Common.Reporter);
 		}
 
 		public void update(IEnumerable<object> objects, bool bRecursive, bool bOmitExternals)
@@ -101,7 +101,7 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
 			// The revision is passed by ref, so validation may replace head with another
 			// revision, and the update uses that value.
 			objectIds = Svn.CurrentContext.ValidateObjectsForUpdate(objectIds, ref revision, bRecursive, bOmitExternals);
-			((ISvnProjectServices)Common.ProjectServices).Update(objectIds, revision, bRecursive, bOmitExternals, Common.Reporter);
+			Common.ProjectServices.Update(objectIds, revision, bRecursive, bOmitExternals, Common.Reporter);
 		}
 
 		public void update_to(long revision, IEnumerable<object> objects, bool bRecursive,
@@ -112,7 +112,7 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
 			// both go through the same validation and update path.
 			ISvnRevision requestedRevision = Common.ConvertRevision(revision);
 			objectIds = Svn.CurrentContext.ValidateObjectsForUpdate(objectIds, ref requestedRevision, bRecursive, bOmitExternals);
-			((ISvnProjectServices)Common.ProjectServices).Update(objectIds, requestedRevision, bRecursive, bOmitExternals, Common.Reporter);
+			Common.ProjectServices.Update(objectIds, requestedRevision, bRecursive, bOmitExternals, Common.Reporter);
 		}
 
 		public void update_to(DateTime revision, IEnumerable<object> objects, bool bRecursive,
@@ -121,7 +121,7 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
 			var objectIds = objects == null ? (ICollection<ISvnObjectId>)ObjectIdAsArray : Common.GetObjectIds(objects);
 			ISvnRevision requestedRevision = Common.ConvertRevision(revision);
 			objectIds = Svn.CurrentContext.ValidateObjectsForUpdate(objectIds, ref requestedRevision, bRecursive, bOmitExternals);
-			((ISvnProjectServices)Common.ProjectServices).Update(objectIds, requestedRevision, bRecursive, bOmitExternals, Common.Reporter);
+			Common.ProjectServices.Update(objectIds, requestedRevision, bRecursive, bOmitExternals, Common.Reporter);
 		}
 
 		/// <summary>
@@ -207,8 +207,7 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
 				}
 			}
 
-			ISvnProjectServices3 projectServices3 = (ISvnProjectServices3)Common.ProjectServices;
-			projectServices3.Merge(_project.handle, url, revisionRanges,
+			Common.ProjectServices.Merge(_project.handle, url, revisionRanges,
 				flags, Common.Reporter);
 		}
 
@@ -220,7 +219,7 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
 		{
 			get
 			{
-				return ((ISvnProjectServices5)Common.ProjectServices)
+				return Common.ProjectServices
 					.GetProjectConfiguration(_project.handle);
 			}
 		}
@@ -277,7 +276,7 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
 			// is forwarded unchanged.
 			objectIds = Svn.CurrentContext.ValidateObjects(
 											SvnSelectionVerificationAction.MustBeUnlocked, objectIds);
-			((ISvnProjectServices)Common.ProjectServices).Lock(objectIds, message, steal_lock, Common.Reporter);
+			Common.ProjectServices.Lock(objectIds, message, steal_lock, Common.Reporter);
 		}
 
 		public void unlock(IEnumerable<object> objects)
@@ -294,7 +293,7 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
 			// Unlock keeps only objects that pass the MustBeOurLock check.
 			objectIds = Svn.CurrentContext.ValidateObjects(
 				SvnSelectionVerificationAction.MustBeOurLock, objectIds);
-			((ISvnProjectServices)Common.ProjectServices).Unlock(objectIds, Common.Reporter);
+			Common.ProjectServices.Unlock(objectIds, Common.Reporter);
 		}
 
 		/// <summary>
@@ -304,11 +303,11 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
 		private void Copy(Uri newLocation, string commit_message, ISvnRevision copyRevision,
 			bool switch_to_new_location)
 		{
-			((ISvnProjectServices12)Common.ProjectServices).Copy(_project.handle, newLocation, commit_message,
+			Common.ProjectServices.Copy(_project.handle, newLocation, commit_message,
 				copyRevision, Common.Reporter);
 			if(switch_to_new_location)
 			{
-				((ISvnProjectServices)Common.ProjectServices).Switch(_project.handle, 
+				Common.ProjectServices.Switch(_project.handle, 
 					newLocation, Common.HeadRevision, Common.Reporter);
 			}
 		}
@@ -331,7 +330,7 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
 		public void copy(Uri newLocation, string commit_message, long source_revision,
 			bool switch_to_new_location = false)
 		{
-			ISvnRevision copyRevision = ((ISvnIntegration)Common.SvnIntegration).CommonServices.CreateRevision(source_revision);
+			ISvnRevision copyRevision = Common.SvnIntegration.CommonServices.CreateRevision(source_revision);
 			Copy(newLocation, commit_message, copyRevision, switch_to_new_location);
 		}
 
@@ -344,7 +343,7 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
 		public void copy(Uri newLocation, string commit_message, DateTime source_revision,
 			bool switch_to_new_location = false)
 		{
-			ISvnRevision copyRevision = ((ISvnIntegration)Common.SvnIntegration).CommonServices.CreateRevision(source_revision);
+			ISvnRevision copyRevision = Common.SvnIntegration.CommonServices.CreateRevision(source_revision);
 			Copy(newLocation, commit_message, copyRevision, switch_to_new_location);
 		}
 
@@ -389,7 +388,7 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
 			// InvalidOperationException before anything changes.
 			if(!overwriteLocalChanges)
 			{
-				var summary = ((ISvnProjectServices5)Common.ProjectServices)
+				var summary = Common.ProjectServices
 					.GetVersionSummary(_project.handle, null, null);
 				if(summary.Modified)
 				{
@@ -397,7 +396,7 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
 				}
 			}
 
-			((ISvnProjectServices10)Common.ProjectServices)
+			Common.ProjectServices
 				.RevertProjectToRevision(_project.handle, true, revision, Common.Reporter);
 		}
 
@@ -407,7 +406,7 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
 			{
 				// Info is read at depth Empty for this object only, and only the first
 				// entry is used; an empty result makes First throw.
-				var infos = ((ISvnProjectServices2)Common.ProjectServices).GetInfo(ObjectId, Common.NoneRevision, SvnDepth.Empty, null, null);
+				var infos = Common.ProjectServices.GetInfo(ObjectId, Common.NoneRevision, SvnDepth.Empty, null, null);
 				return new SvnInfo(infos.First());
 			}
 		}
@@ -416,14 +415,14 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
 		{
 			// The summary is cast to ISvnWorkingCopyVersionSummary2, so a service
 			// returning only the older summary type makes this throw InvalidCastException.
-			ISvnWorkingCopyVersionSummary2 sourceSummary = (ISvnWorkingCopyVersionSummary2)((ISvnProjectServices5)Common.ProjectServices)
+			ISvnWorkingCopyVersionSummary2 sourceSummary = (ISvnWorkingCopyVersionSummary2)Common.ProjectServices
 				.GetVersionSummary(_project.handle, null, null);
 			return new SvnVersionSummary(sourceSummary);
 		}
 		
 		public string check_objects_preventing_safe_merge()
 		{
-			return ((ISvnProjectServices5)Common.ProjectServices).CheckObjectsPreventingSafeMerge(_project.handle, null);
+			return Common.ProjectServices.CheckObjectsPreventingSafeMerge(_project.handle, null);
 		}
 	}
 }
