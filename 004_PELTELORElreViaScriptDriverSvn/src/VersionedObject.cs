@@ -37,7 +37,7 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
 				// True adds the object to the "ignore-on-commit" changelist; false removes it from
 				// whatever changelist it is in.
 				if ( value )
-					Common.ProjectServices.AddToChangeList(ConsolidatedObjectIds(SvnSelectionVerificationAction.AddToChangelist), "ignore-on-commit", Common.Reporter);
+					Common.ProjectServices.AddToChangeList(ConsolidatedObjectIds(SvnSelectionVerificationAction.AddToChangelist), Common.IGNORE_ON_COMMIT, Common.Reporter);
 				else
 					Common.ProjectServices.RemoveFromChangelist(ConsolidatedObjectIds(SvnSelectionVerificationAction.RemoveFromChangelist), Common.Reporter);
 			}
