@@ -170,7 +170,7 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
 		}
 
 		/// <summary>
-		/// Name match is exact and case-sensitive, against the non-qualified name, and can return
+		/// Name match is exact and case-sensitive, against the unlocalized name, and can return
 		/// several objects.
 		/// </summary>
 		public IList<object> find(string name, bool recursive)

@@ -274,7 +274,7 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
         ///     The candidate object to test.
         /// </param>
         /// <returns>
-        ///     The extension data, if any.
+        ///     The object ID.
         /// </returns>
         /// <exception cref="System.ArgumentException">The object is not versioned.</exception>
         internal static ISvnObjectId GetObjectId(Object candidate)
@@ -417,10 +417,10 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
         ///     The object ID.
         /// </param>
         /// <param name="project">
-        ///     An optional project.
+        ///     The project of the object.
         /// </param>
         /// <returns>
-        ///     The new script driver instance.
+        ///     The script object.
         /// </returns>
         internal static Object CreateObject(ISvnObjectId id, IScriptProject project)
         {

@@ -519,8 +519,6 @@ namespace PELTELOR.ElreVia.ScriptDriverSvn
       // the repsoitory root url cannot be determined yet, so we another revision to check
       // if this import is valid, the head revision is a good candidate for this check
       ISvnRevision rev = Common.HeadRevision;
-      // The URL is checked against the head revision, because the repository root of the new
-      // location cannot be determined yet.
       SvnUrlAcceptFilterArgs acceptArgs = new SvnUrlAcceptFilterArgs(url, rev);
 
       Common.SvnIntegration.RemoteServices.CheckUrlForNewProject(acceptArgs);
